@@ -1111,7 +1111,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                         if (string.IsNullOrEmpty(this._deletedIds))
                             this._deletedIds = System.Convert.ToString(e.Row.Cells[KeyColumnName].Value);
                         else
-                            this._deletedIds += System.Convert.ToString(e.Row.Cells[KeyColumnName].Value);
+                            this._deletedIds += "," + System.Convert.ToString(e.Row.Cells[KeyColumnName].Value);
                     }
                 }
             }

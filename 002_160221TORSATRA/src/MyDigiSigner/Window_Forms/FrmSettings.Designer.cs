@@ -5,6 +5,7 @@ namespace JalraTix.Signer
         private JalraTix.Toolkit.ASPanelControl.ASPanel pnlButtons;
         private JalraTix.Toolkit.ASButtonControl.ASButton btnSave;
         private JalraTix.Toolkit.ASButtonControl.ASButton btnClose;
+        private JalraTix.Toolkit.ASButtonControl.ASButton btnClear;
         private JalraTix.Toolkit.ASPanelControl.ASPanel pnlDetails;
         private JalraTix.Toolkit.ASLabelControl.ASLabel lblSignPage;
         private JalraTix.Toolkit.ASPanelControl.ASPanel pnlSignPage;
@@ -126,6 +127,7 @@ namespace JalraTix.Signer
             this.pnlButtons = new JalraTix.Toolkit.ASPanelControl.ASPanel();
             this.btnClose = new JalraTix.Toolkit.ASButtonControl.ASButton();
             this.btnSave = new JalraTix.Toolkit.ASButtonControl.ASButton();
+            this.btnClear = new JalraTix.Toolkit.ASButtonControl.ASButton();
             this.pnlDetails = new JalraTix.Toolkit.ASPanelControl.ASPanel();
             this.btnEdit = new JalraTix.Toolkit.ASButtonControl.ASButton();
             this.txtSettingsName = new JalraTix.Toolkit.ASComboBoxControl.ASComboBox();
@@ -222,6 +224,7 @@ namespace JalraTix.Signer
             this.pnlButtons.BorderColor = System.Drawing.Color.FromArgb(100, 12, 74, 148);
             this.pnlButtons.Controls.Add(this.btnClose);
             this.pnlButtons.Controls.Add(this.btnSave);
+            this.pnlButtons.Controls.Add(this.btnClear);
             this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlButtons.Location = new System.Drawing.Point(3, 362);
             this.pnlButtons.Name = "pnlButtons";
@@ -262,6 +265,23 @@ namespace JalraTix.Signer
             this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSave.UseVisualStyleBackColor = false;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnClear
+            // 
+            this.btnClear.BackColor = System.Drawing.Color.FromArgb(208, 229, 245);
+            this.btnClear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnClear.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClear.ForeColor = System.Drawing.Color.FromArgb(12, 74, 148);
+            this.btnClear.Image = ((System.Drawing.Image)(resources.GetObject("btnClear.Image")));
+            this.btnClear.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnClear.Location = new System.Drawing.Point(144, 6);
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Size = new System.Drawing.Size(63, 23);
+            this.btnClear.TabIndex = 2;
+            this.btnClear.Text = "C&lear";
+            this.btnClear.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnClear.UseVisualStyleBackColor = false;
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // pnlDetails
             // 

@@ -1,11 +1,9 @@
 using JalraTix.Signer.Helpers;
-using JalraTix.Toolkit.ASMessageControl;
 using JalraTix.Toolkit.ASTextBoxControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using JalraTix.Toolkit.ASUtilities;
 
 namespace JalraTix.Signer
 {

@@ -14,17 +14,13 @@ using JalraTix.Toolkit.ASCheckBoxControl;
 using JalraTix.Toolkit.ASComboBoxControl;
 using JalraTix.Toolkit.ASFormsTemplate;
 using JalraTix.Toolkit.ASGridViewControl;
-using JalraTix.Toolkit.ASMessageBox;
-using JalraTix.Data.Validation;
 using JalraTix.Toolkit.ASButtonControl;
 using JalraTix.Toolkit.ASPanelControl;
 using JalraTix.Toolkit.ASLabelControl;
 using JalraTix.Toolkit.ASTextBoxControl;
 using JalraTix.Toolkit.ASGroupBoxControl;
-using JalraTix.Data.DataAccess.BLL;
 using JalraTix.Signer.Helpers;
 using JalraTix.License;
-using JalraTix.File;
 using MyDigiSigner;
 using MyDigiSigner.Properties;
 using Newtonsoft.Json;
@@ -491,6 +487,10 @@ namespace JalraTix.Signer
                     switch (signSettings.SignPage)
                     {
                         case 0:
+                            pageNo = 1;
+                            totalPageNo = 1;
+                            break;
+
                         case 2:
                             pageNo = 1;
                             break;
@@ -572,6 +572,7 @@ namespace JalraTix.Signer
                         pDFSignature.SigningReason = !signSettings.ShowReason ? string.Empty : this.cmbReason.Text;
                         pDFSignature.SigningLocation = !signSettings.ShowLocation ? string.Empty : this.txtLocation.Text;
                         pDFSignature.Sign(sourceFile, destinationFile);
+                        sourceFile = destinationFile;
                     }
                 }
             }

@@ -1,5 +1,3 @@
-using JalraTix.Toolkit.ASTextBoxControl.ASSearch;
-
 namespace JalraTix.Toolkit.ASGridViewControl.Columns
 {
     /// <summary>

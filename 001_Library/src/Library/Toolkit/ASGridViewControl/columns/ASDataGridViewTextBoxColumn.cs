@@ -1,5 +1,5 @@
 using JalraTix.Toolkit.ASGridViewControl.Cells;
-using JalraTix.Toolkit.ASTextBoxControl.ASSearch;
+using static JalraTix.Toolkit.ASTextBoxControl.ASSearch;
 using System;
 using System.Windows.Forms;
 
