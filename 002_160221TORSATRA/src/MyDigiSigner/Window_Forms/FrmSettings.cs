@@ -204,9 +204,9 @@ namespace JalraTix.Signer
                 }
                 else
                 {
-                    _signSetting.SignSettingsId = signSettings.Count + 1;
                     SignSettings setting = new SignSettings();
                     GetSettings(setting);
+                    setting.SignSettingsId = signSettings.Count + 1;
                     signSettings.Add(setting);
                 }
                 var check = signSettings.GroupBy(r => r.SettingName).Select(group => new { Value = group.Key, Count = group.Count() });
@@ -470,6 +470,7 @@ namespace JalraTix.Signer
         {
             try
             {
+                _signSetting = new SignSettings();
                 FillDocumentSettings();
                 txtSource.Text = string.Empty;
                 txtDestination.Text = string.Empty;
