@@ -146,7 +146,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                                 Columns.Add(txtboxColumn);
                                 ((ASDataGridViewTextBoxColumn)Columns[Convert.ToString(dr["ColumnName"])]).Precision = Convert.ToInt16(dr["Precision"]);
                                 ((ASDataGridViewTextBoxColumn)Columns[Convert.ToString(dr["ColumnName"])]).Scale = Convert.ToInt16(dr["Scale"]);
-                                ((ASDataGridViewTextBoxColumn)Columns[Convert.ToString(dr["ColumnName"])]).GridColumnsRow = new ASGridColumn { ColumnName = Convert.ToString(dr["ColumnName"]), Summary = dr.Table.Columns.Contains("Summary") ? Convert.ToString(dr["Summary"]) : null };
+                                ((ASDataGridViewTextBoxColumn)Columns[Convert.ToString(dr["ColumnName"])]).GridColumnsRow = new ASGridColumn { ColumnName = Convert.ToString(dr["ColumnName"]), SearchType = ASSearchType.None.ToString(), Summary = dr.Table.Columns.Contains("Summary") ? Convert.ToString(dr["Summary"]) : null };
                                 break;
                         }
 

@@ -1,0 +1,107 @@
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using JalraTix.Toolkit.ASButtonControl;
+using JalraTix.Toolkit.ASComboBoxControl;
+using JalraTix.Toolkit.ASFormsTemplate;
+using JalraTix.Toolkit.ASLabelControl;
+using TestSupport;
+using Xunit;
+
+namespace JalraTix.Toolkit.Tests
+{
+    public class FormAndControlTests
+    {
+        [Fact]
+        public void LoadingRunsProcessThreadInTheBackgroundThenRaisesCompleteThreadAndCloses()
+        {
+            using (var watcher = new MessageBoxWatcher())
+            using (var form = new FrmBase())
+            using (var watchdog = new System.Windows.Forms.Timer { Interval = 10000 })
+            {
+                int uiThread = Thread.CurrentThread.ManagedThreadId, processThread = 0;
+                object completedResult = null;
+                bool timedOut = false;
+                form.ProcessThread += e => { processThread = Thread.CurrentThread.ManagedThreadId; e.Result = 42; };
+                form.CompleteThread += e => completedResult = e.Result;
+                watchdog.Tick += (sender, e) => { timedOut = true; form.Loading.Close(); };
+                watchdog.Start();
+
+                form.Loading.ShowDialog();
+
+                Assert.False(timedOut);
+                Assert.Empty(watcher.Messages);
+                Assert.NotEqual(0, processThread);
+                Assert.NotEqual(uiThread, processThread);
+                Assert.Equal(42, completedResult);
+                Assert.False(form.Loading.Visible);
+            }
+        }
+
+        [Fact]
+        public void CloseButtonClosesItsForm()
+        {
+            using (var form = new Form())
+            {
+                var none = new ASButton();
+                var close = new ASButton { ButtonType = ASButton.ButtonTypes.Close, Top = 40 };
+                form.Controls.Add(none);
+                form.Controls.Add(close);
+                form.Show();
+
+                none.PerformClick();
+                Assert.True(form.Visible);
+                close.PerformClick();
+                Assert.False(form.Visible);
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void OwnerDrawnComboBoxDrawsItsItemText()
+        {
+            using (var form = new Form())
+            {
+                var button = new Button();
+                var combo = new ASComboBox { DrawMode = DrawMode.OwnerDrawFixed, DropDownStyle = ComboBoxStyle.DropDownList, Width = 150, Top = 40 };
+                combo.Items.Add(new ComboBoxItem("WWWWW", 1, null));
+                form.Controls.Add(button);
+                form.Controls.Add(combo);
+                form.Show();
+                combo.SelectedIndex = 0;
+                button.Focus();
+
+                // the text colour (Skin's blue, not selected) must appear where the item is drawn
+                using (var shot = new Bitmap(combo.Width, combo.Height))
+                {
+                    combo.DrawToBitmap(shot, new Rectangle(Point.Empty, combo.Size));
+                    int textPixels = 0;
+                    for (int x = 0; x < shot.Width; x++)
+                    {
+                        for (int y = 0; y < shot.Height; y++)
+                        {
+                            Color pixel = shot.GetPixel(x, y);
+                            if (pixel.B > 100 && pixel.B > pixel.R + 60)
+                            {
+                                textPixels++;
+                            }
+                        }
+                    }
+                    Assert.True(textPixels > 20, textPixels + " pixels of the text colour");
+                }
+            }
+        }
+
+        [Fact]
+        public void CompulsoryLabelShowsAndRemovesTheMark()
+        {
+            var label = new ASLabel { Text = "Name" };
+            label.AllowCompulsory = true;
+            Assert.NotNull(label.Image);
+            Assert.Equal("   Name", label.Text);
+            label.AllowCompulsory = false;
+            Assert.Null(label.Image);
+            Assert.Equal("Name", label.Text);
+        }
+    }
+}

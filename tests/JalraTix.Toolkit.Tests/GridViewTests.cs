@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JalraTix.Toolkit.ASGridViewControl;
+using JalraTix.Toolkit.ASGridViewControl.Columns;
+using Xunit;
+
+namespace JalraTix.Toolkit.Tests
+{
+    public class GridViewTests
+    {
+        /// <summary>Raises the grid's edit-end and user-deleting hooks, which Mono's DataGridView cannot raise
+        /// here (its text cells swap in their own editor; its Delete key never raises UserDeletingRow).</summary>
+        private sealed class EntryGrid : ASGridView
+        {
+            public void EndEditOf(string column, int row) => OnCellEndEdit(new DataGridViewCellEventArgs(Columns[column].Index, row));
+            public void UserDeletes(int row) => OnUserDeletingRow(new DataGridViewRowCancelEventArgs(Rows[row]));
+        }
+
+        private static ASGridColumn Column(string name, string columnType, string dataType, short width = 60, string validateEntry = null) =>
+            new ASGridColumn { ColumnName = name, Caption = name + " caption", ColumnType = columnType, DataType = dataType, Precision = 20, Width = width, Visible = true, ValidateEntry = validateEntry };
+
+        private static string ErrorStrip(Control grid)
+        {
+            Control strip = grid.Controls["pnlErrorStrip"];
+            return strip.Visible ? strip.Controls["tbPnlErrorStrip"].Controls["lblError"].Text : null;
+        }
+
+        [Fact]
+        public void CreateColumnsBuildsTableAndTypedColumnsAndNumbersBoundRows()
+        {
+            using (var form = new Form())
+            {
+                var grid = new ASGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                grid.CreateColumns(new List<ASGridColumn> {
+                    Column("Name", "TEXTBOX", "NVARCHAR", 120), Column("Done", "CheckBox", "BIT", 40), Column("Unit", "ComboBox", "NVARCHAR", 70),
+                    Column("Day", "DateTimePicker", "DATE", 90), Column("Open", "Button", "NVARCHAR", 50), Column("Status", "Image", "IMAGE", 45) });
+
+                Assert.Equal(new[] { typeof(string), typeof(bool), typeof(string), typeof(DateTime), typeof(string), typeof(byte[]) },
+                    grid.Table.Columns.Cast<DataColumn>().Select(c => c.DataType));
+                Assert.Equal(new[] { typeof(ASDataGridViewTextBoxColumn), typeof(ASDataGridViewCheckBoxColumn), typeof(ASDataGridViewComboBoxColumn),
+                    typeof(ASDataGridViewDateTimePickerColumn), typeof(ASDataGridViewButtonColumn), typeof(ASDataGridViewImageColumn) },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.GetType()));
+                Assert.Equal(new[] { "Name caption", "Done caption", "Unit caption", "Day caption", "Open caption", "Status caption" },
+                    grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Assert.Equal(new[] { 120, 40, 70, 90, 50, 45 }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width));
+
+                byte[] png;
+                using (var stream = new MemoryStream())
+                using (var bitmap = new Bitmap(3, 3))
+                {
+                    bitmap.Save(stream, ImageFormat.Png);
+                    png = stream.ToArray();
+                }
+                grid.Table.Rows.Add("first", true, "kg", DateTime.Today, "open", png);
+                grid.Table.Rows.Add("second", false, "kg", DateTime.Today, "open", png);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(new object[] { "1 ", "2 " }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.HeaderCell.Value));
+                Assert.Equal("second", grid.Rows[1].Cells["Name"].Value);
+
+                // the image column is bound to byte[]: an Image given to its cell is stored as the image's bytes
+                grid.Rows[1].Cells["Status"].Value = new Bitmap(7, 5);
+                using (Image stored = Image.FromStream(new MemoryStream((byte[])grid.Table.Rows[1]["Status"])))
+                {
+                    Assert.Equal(new Size(7, 5), stored.Size);
+                }
+            }
+        }
+
+        private static EntryGrid ShowEntryGrid(Form form)
+        {
+            var grid = new EntryGrid { Dock = DockStyle.Fill, AllowUserToAddRows = false, KeyColumnName = "DetailId" };
+            form.Controls.Add(grid);
+            grid.CreateColumns(new List<ASGridColumn> {
+                Column("DetailId", "TextBox", "INT"), Column("ItemMasterId", "TextBox", "INT"), Column("Quantity", "TextBox", "DECIMAL"),
+                Column("Rate", "TextBox", "DECIMAL"), Column("ItemAmount", "TextBox", "DECIMAL"), Column("ConversionFactor", "TextBox", "DECIMAL"),
+                Column("TransactionMode", "TextBox", "NVARCHAR"), Column("UnitQuantity", "TextBox", "DECIMAL"),
+                Column("AlternateUnitQuantity", "TextBox", "DECIMAL"), Column("Discount", "TextBox", "DECIMAL", validateEntry: "Percentage") });
+            grid.Table.Rows.Add(1, 5, 4m, 1.5m, 0m, 2.5m, "U", 0m, 0m, 0m);
+            grid.Table.Rows.Add(0, 0, 10m, 0m, 0m, 2.5m, "A", 0m, 0m, 0m);
+            grid.Table.Rows.Add(2, 6, 1m, 0m, 0m, 1m, "U", 0m, 0m, 0m);
+            form.Show();
+            return grid;
+        }
+
+        [Fact]
+        public void EntryRulesCalculateAmountAndUnitQuantitiesAndCollectDeletedIds()
+        {
+            using (var form = new Form())
+            {
+                EntryGrid grid = ShowEntryGrid(form);
+
+                grid.EndEditOf("Quantity", 0);
+                Assert.Equal(6m, grid["ItemAmount", 0].Value);
+                Assert.Equal(new object[] { 4m, 10m }, new[] { grid["UnitQuantity", 0].Value, grid["AlternateUnitQuantity", 0].Value });
+
+                grid["ConversionFactor", 0].Value = 3m;
+                grid.EndEditOf("ConversionFactor", 0);
+                Assert.Equal(new object[] { 4m, 12m }, new[] { grid["UnitQuantity", 0].Value, grid["AlternateUnitQuantity", 0].Value });
+
+                grid["Rate", 1].Value = 2m;
+                grid.EndEditOf("Rate", 1);
+                grid.EndEditOf("Quantity", 1);
+                Assert.Equal(20m, grid["ItemAmount", 1].Value);
+                Assert.Equal(new object[] { 4m, 10m }, new[] { grid["UnitQuantity", 1].Value, grid["AlternateUnitQuantity", 1].Value });
+
+                // the row of key 0 was never saved: only saved rows' ids are collected
+                grid.UserDeletes(0);
+                grid.UserDeletes(1);
+                grid.UserDeletes(2);
+                Assert.Equal("1,2", grid.DeletedIds);
+            }
+        }
+
+        [Fact]
+        public void EntryRulesRefuseAmountEditPercentageOver100AndZeroConversionFactor()
+        {
+            using (var form = new Form())
+            {
+                EntryGrid grid = ShowEntryGrid(form);
+
+                grid.CurrentCell = grid["ItemAmount", 0];
+                Assert.False(grid.BeginEdit(true));
+                Assert.Equal("You can not edit item amount when rate is grater than 0.", ErrorStrip(grid));
+
+                // Mono's CommitEdit validates the current cell's value as an ended edit does
+                grid.CurrentCell = grid["Discount", 0];
+                grid["Discount", 0].Value = 100m;
+                Assert.True(grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
+                grid["Discount", 0].Value = 100.5m;
+                Assert.False(grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
+                Assert.Equal("Discount caption should be less than 100.", ErrorStrip(grid));
+
+                grid["Discount", 0].Value = 0m;
+                grid.CurrentCell = grid["ConversionFactor", 1];
+                grid["ConversionFactor", 1].Value = 0m;
+                Assert.True(grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
+                grid.CurrentCell = grid["ConversionFactor", 0];
+                grid["ConversionFactor", 0].Value = 0m;
+                Assert.False(grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
+                Assert.Equal("ConversionFactor must be greater than zero.", ErrorStrip(grid));
+            }
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using JalraTix.Toolkit.ASGridViewControl;
+using JalraTix.Toolkit.ASGridViewControl.Controls;
+using Xunit;
+
+namespace JalraTix.Toolkit.Tests
+{
+    public class ReportGridViewTests
+    {
+        /// <summary>Shows the grid's own editor for the current cell (Mono's text cells swap in theirs).</summary>
+        private sealed class ReportGrid : ASReportGridView
+        {
+            public void ShowEditor(Control editor) => OnEditingControlShowing(new DataGridViewEditingControlShowingEventArgs(editor, DefaultCellStyle));
+        }
+
+        [Fact]
+        public void SummaryRowHoldsTheSumsOfSumColumnsAfterBinding()
+        {
+            var columns = new DataTable();
+            foreach (string name in "ColumnName,Caption,DataType,Precision,Scale,DefaultValue,Visible,Frozen,Width,CellFormat,Summary".Split(','))
+            {
+                columns.Columns.Add(name);
+            }
+            columns.Rows.Add("Item", "Item", "NVARCHAR", 20, 0, "", true, false, 100, "", "");
+            columns.Rows.Add("Quantity", "Quantity", "INT", 10, 0, "", true, false, 60, "", "SUM");
+            columns.Rows.Add("Amount", "Amount", "DECIMAL", 18, 2, "", true, false, 80, "N2", "SUM");
+            columns.Rows.Add("Rate", "Rate", "DECIMAL", 18, 2, "", true, false, 80, "N2", "");
+
+            using (var form = new Form())
+            {
+                // a report takes no new rows: with the new-row placeholder the sums would be written to it
+                var grid = new ReportGrid { Dock = DockStyle.Fill, ShowSummaryRow = true, AllowUserToAddRows = false };
+                form.Controls.Add(grid);
+                grid.CreateColumns(columns);
+                grid.Table.Rows.Add("a", 2, 1.50m, 0.75m);
+                grid.Table.Rows.Add("b", 3, 2.25m, 0.75m);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(3, grid.Rows.Count);
+                DataGridViewRow summary = grid.Rows[2];
+                Assert.Equal(new object[] { DBNull.Value, 5, 3.75m, DBNull.Value },
+                    new[] { summary.Cells["Item"].Value, summary.Cells["Quantity"].Value, summary.Cells["Amount"].Value, summary.Cells["Rate"].Value });
+
+                // the GridColumnsRow that text columns now get must still let their cells be edited
+                grid.CurrentCell = grid["Item", 0];
+                Assert.Null(Record.Exception(() => grid.ShowEditor(new ASDataGridViewTextBoxControl())));
+            }
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+using JalraTix.Toolkit.ASTextBoxControl;
+using Xunit;
+
+namespace JalraTix.Toolkit.Tests
+{
+    public class TextBoxTests
+    {
+        /// <summary>Types a character: the WM_CHAR message goes through the text box's own message handling.</summary>
+        private static void Type(Control box, char key)
+        {
+            Message message = Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero);
+            box.WindowTarget.OnMessage(ref message);
+        }
+
+        [Fact]
+        public void NumberEntryRefusesLettersFormatsToScaleAndKeepsMinusInFront()
+        {
+            using (var form = new Form())
+            {
+                var box = new ASTextBox();
+                form.Controls.Add(box);
+                form.Show();
+                box.ValidationType = new ValidationType { EntryType = ValidationType.ASEntryType.Amount };
+                Assert.Equal("0.00", box.Text);
+
+                box.Focus();
+                box.SelectAll();
+                Type(box, 'a');
+                Assert.Equal("0.00", box.Text);
+                Type(box, '5');
+                Assert.Equal("5.00", box.Text);
+
+                Type(box, '-');
+                Assert.Equal("5.00", box.Text);
+
+                box.ValidationType.AllowNegative = true;
+                box.Select(1, 0);
+                Type(box, '-');
+                Assert.Equal("-5.00", box.Text);
+            }
+        }
+    }
+}
