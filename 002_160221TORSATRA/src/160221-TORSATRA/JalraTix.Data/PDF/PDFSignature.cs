@@ -30,14 +30,15 @@ namespace JalraTix.Data.PDF
 
         /// <summary>
         /// Writes destination: the source document signed in append mode, so that earlier signatures stay valid.
-        /// The source is read whole first, so destination may be the source itself.
+        /// The source is read whole first, so destination may be the source itself; destination is written only
+        /// once the signature is made, so a failure leaves it as it was.
         /// </summary>
         public void Sign(string source, string destination)
         {
             PdfReader reader = new PdfReader(File.ReadAllBytes(source));
             try
             {
-                using (FileStream stream = new FileStream(destination, FileMode.Create, FileAccess.Write))
+                using (MemoryStream stream = new MemoryStream())
                 {
                     PdfStamper stamper = PdfStamper.CreateSignature(reader, stream, '\0', null, true);
                     PdfSignatureAppearance appearance = stamper.SignatureAppearance;
@@ -83,6 +84,7 @@ namespace JalraTix.Data.PDF
                     }
 
                     stamper.Close();
+                    File.WriteAllBytes(destination, stream.ToArray());
                 }
             }
             finally

@@ -707,7 +707,7 @@ namespace JalraTix.Signer
                             string sourceFile = Convert.ToString(row.Cells["DocumentSourcePath"].Value);
                             string destinationFile = Convert.ToString(row.Cells["DocumentDestinationPath"].Value);
 
-                            lblStatus.Text = string.Format("Processing {0}/{1} document(s)", passedDocuments, documentCount);
+                            lblStatus.Text = string.Format("Processing {0}/{1} document(s)", passedDocuments + failedDocuments, documentCount);
                             row.Cells["ProcessStatus"].Value = Resources.page_go_icon;
 
                             Application.DoEvents();
@@ -741,6 +741,7 @@ namespace JalraTix.Signer
                         }
                         catch (Exception)
                         {
+                            passedDocuments -= 1;
                             failedDocuments += 1;
                             row.Cells["ProcessStatus"].Value = Resources.page_red_icon;
                             slblFaildDocument.Text = string.Format("Failed Document : {0}/{1}", failedDocuments, documentCount);
@@ -818,7 +819,7 @@ namespace JalraTix.Signer
                 }
                 else
                 {
-                    this.lblCertificateDetails.Text = "No certificates was found on " + this.cmbCertificates.Text + " certificate store.";
+                    this.lblCertificateDetails.Text = "No certificates was found on " + (this.rbtnLocalMachine.Checked ? this.rbtnLocalMachine.Text : this.rbtnCurrentUser.Text) + " certificate store.";
                 }
             }
             catch (Exception)

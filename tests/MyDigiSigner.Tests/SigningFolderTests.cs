@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MyDigiSigner.Tests
+{
+    /// <summary> Jobs 3 and 4: a profile set to Folder signs every PDF under the source folder. </summary>
+    public class SigningFolderTests : SigningTestBase
+    {
+        [Fact]
+        public void SignsEveryPdfUnderTheFolderAndSubfoldersAndFailsOnlyTheOneThatIsNoPdf()
+        {
+            string first = TestCertificates.MakePdf(PathOf("in/First.pdf"));
+            string second = TestCertificates.MakePdf(PathOf("in/sub/deeper/Second.pdf"), 2);
+            string broken = PathOf("in/sub/Broken.pdf");
+            File.WriteAllText(broken, "not a PDF at all");
+            File.WriteAllText(PathOf("in/sub/Notes.txt"), "not to be signed");
+            string destination = Directory.CreateDirectory(PathOf("out")).FullName;
+
+            Run run = Sign(Profile(r => r.PDFDocumentSelection = 1), PathOf("in"), destination);
+
+            Assert.Equal(new[] { "Signed Document : 2/3\nFailed Document : 1/3" }, run.Messages);
+            Assert.Equal(new[] { Tuple.Create(first, Green), Tuple.Create(broken, Red), Tuple.Create(second, Green) },
+                run.Rows.Select(r => Tuple.Create(r.Item1, r.Item3)).OrderBy(r => r.Item1, StringComparer.Ordinal));
+            Assert.Equal(new[] { "First_Signed.pdf", "Second_Signed.pdf" }, Directory.GetFiles(destination).Select(Path.GetFileName).OrderBy(r => r));
+            foreach (string signed in Directory.GetFiles(destination))
+            {
+                using (SignedPdf pdf = new SignedPdf(signed))
+                {
+                    pdf.Verify(Assert.Single(pdf.Names), TestCertificates.Signer);
+                }
+            }
+            Assert.Equal(new[] { first + " Signed", broken + " Failed", second + " Signed" },
+                TodaysLog().Where(r => r.SourcePath.StartsWith(Folder)).Select(r => r.SourcePath + " " + r.Status).OrderBy(r => r, StringComparer.Ordinal));
+        }
+
+        [Theory]
+        [InlineData(DialogResult.No)]
+        [InlineData(DialogResult.Yes)]
+        public void AsksBeforeSigningAgainAndOnlyYesReplacesWhatIsInTheDestination(DialogResult answer)
+        {
+            TestCertificates.MakePdf(PathOf("in/Old.pdf"));
+            TestCertificates.MakePdf(PathOf("in/New.pdf"));
+            string destination = Directory.CreateDirectory(PathOf("out")).FullName;
+            string old = Path.Combine(destination, "Old_Signed.pdf");
+            File.WriteAllText(old, "signed before");
+
+            Run run = Sign(Profile(r => r.PDFDocumentSelection = 1), PathOf("in"), destination,
+                answer: text => text.EndsWith("?") ? answer : DialogResult.OK);
+
+            Assert.Equal("Some Document found alerady signed. Do you want to re-signed?", run.Messages.First());
+            using (SignedPdf pdf = new SignedPdf(Path.Combine(destination, "New_Signed.pdf")))
+            {
+                pdf.Verify(Assert.Single(pdf.Names), TestCertificates.Signer);
+            }
+            if (answer == DialogResult.No)
+            {
+                Assert.Equal("signed before", File.ReadAllText(old));
+            }
+            else
+            {
+                using (SignedPdf pdf = new SignedPdf(old))
+                {
+                    pdf.Verify(Assert.Single(pdf.Names), TestCertificates.Signer);
+                }
+            }
+        }
+    }
+}
