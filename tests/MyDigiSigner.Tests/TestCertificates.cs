@@ -25,7 +25,6 @@ using Xunit;
 using Xunit.Abstractions;
 using Xunit.Sdk;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 [assembly: TestFramework("MyDigiSigner.Tests.OwnHomeTestFramework", "MyDigiSigner.Tests")]
 
 namespace MyDigiSigner.Tests
