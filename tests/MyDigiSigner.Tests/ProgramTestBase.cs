@@ -29,7 +29,7 @@ namespace MyDigiSigner.Tests
             File.Delete(LicenseFile);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {

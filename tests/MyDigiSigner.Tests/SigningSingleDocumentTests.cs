@@ -21,8 +21,8 @@ namespace MyDigiSigner.Tests
 
             Run run = Sign(Profile(r => r.SignPage = 2), source, destination, change: form =>
             {
-                Control<ComboBox>(form, "cmbReason").Text = "Reviewed";
-                Control<TextBox>(form, "txtLocation").Text = "Mumbai";
+                Find<ComboBox>(form, "cmbReason").Text = "Reviewed";
+                Find<TextBox>(form, "txtLocation").Text = "Mumbai";
             });
 
             Assert.Equal(new[] { Done }, run.Messages);

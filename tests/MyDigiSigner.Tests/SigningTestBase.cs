@@ -16,7 +16,7 @@ namespace MyDigiSigner.Tests
     /// Drives FrmMain as a user would: a saved profile, the certificate, source and destination chosen in the
     /// form, then Sign Document(s)' handler (the button itself stays disabled without a licence).
     /// </summary>
-    public abstract class SigningTestBase : IDisposable
+    public abstract class SigningTestBase : ProgramTestBase
     {
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "MyDigiSignerSigning-" + Guid.NewGuid().ToString("N"));
 
@@ -26,8 +26,9 @@ namespace MyDigiSigner.Tests
             TestCertificates.ColourStatusIcons();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
+            base.Dispose();
             Directory.Delete(Folder, true);
         }
 
@@ -86,20 +87,19 @@ namespace MyDigiSigner.Tests
                 Application.DoEvents();
                 if (profile != null)
                 {
-                    Control<ComboBox>(form, "cmbDocumentSettings").SelectedIndex = 0;
+                    Find<ComboBox>(form, "cmbDocumentSettings").SelectedIndex = 0;
                 }
-                ComboBox certificates = Control<ComboBox>(form, "cmbCertificates");
+                ComboBox certificates = Find<ComboBox>(form, "cmbCertificates");
                 certificates.SelectedIndex = certificates.Items.IndexOf(certificate);
-                Control<TextBox>(form, "txtSource").Text = source;
-                Control<TextBox>(form, "txtDestination").Text = destination;
+                Find<TextBox>(form, "txtSource").Text = source;
+                Find<TextBox>(form, "txtDestination").Text = destination;
                 change?.Invoke(form);
                 watcher.Messages.Clear();
 
-                typeof(FrmMain).GetMethod("btnSignDocument_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { Control<Button>(form, "btnSignDocument"), EventArgs.Empty });
+                Invoke(form, "btnSignDocument_Click");
                 Application.DoEvents();
 
-                DataGridView grid = Control<ASGridViewDescriptive>(form, "agvFileList").ASGridView;
+                DataGridView grid = Find<ASGridViewDescriptive>(form, "agvFileList").ASGridView;
                 return new Run
                 {
                     Messages = watcher.Messages.ToList(),
@@ -109,11 +109,6 @@ namespace MyDigiSigner.Tests
                         TestCertificates.StatusColour(r.Cells["ProcessStatus"].Value).ToArgb())).ToList(),
                 };
             }
-        }
-
-        protected static T Control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         protected static readonly int Green = Color.Lime.ToArgb();
