@@ -10,10 +10,11 @@ namespace MyDigiSigner.Tests
     public class SigningFolderTests : SigningTestBase
     {
         [Fact]
-        public void SignsEveryPdfUnderTheFolderAndSubfoldersAndFailsOnlyTheOneThatIsNoPdf()
+        public void SignsEveryPdfUnderTheFolderIntoItsSubfolderAndFailsOnlyTheOneThatIsNoPdf()
         {
             string first = TestCertificates.MakePdf(PathOf("in/First.pdf"));
-            string second = TestCertificates.MakePdf(PathOf("in/sub/deeper/Second.pdf"), 2);
+            // the same name in a subfolder: signed into the same subfolder of the destination, not over the first
+            string second = TestCertificates.MakePdf(PathOf("in/sub/deeper/First.pdf"), 2);
             string broken = PathOf("in/sub/Broken.pdf");
             File.WriteAllText(broken, "not a PDF at all");
             File.WriteAllText(PathOf("in/sub/Notes.txt"), "not to be signed");
@@ -24,12 +25,14 @@ namespace MyDigiSigner.Tests
             Assert.Equal(new[] { "Signed Document : 2/3\nFailed Document : 1/3" }, run.Messages);
             Assert.Equal(new[] { Tuple.Create(first, Green), Tuple.Create(broken, Red), Tuple.Create(second, Green) },
                 run.Rows.Select(r => Tuple.Create(r.Item1, r.Item3)).OrderBy(r => r.Item1, StringComparer.Ordinal));
-            Assert.Equal(new[] { "First_Signed.pdf", "Second_Signed.pdf" }, Directory.GetFiles(destination).Select(Path.GetFileName).OrderBy(r => r));
-            foreach (string signed in Directory.GetFiles(destination))
+            string[] signedFiles = { Path.Combine(destination, "First_Signed.pdf"), Path.Combine(destination, "sub", "deeper", "First_Signed.pdf") };
+            Assert.Equal(signedFiles, Directory.GetFiles(destination, "*", SearchOption.AllDirectories).OrderBy(r => r, StringComparer.Ordinal));
+            for (int pages = 1; pages <= 2; pages++)
             {
-                using (SignedPdf pdf = new SignedPdf(signed))
+                using (SignedPdf pdf = new SignedPdf(signedFiles[pages - 1]))
                 {
                     pdf.Verify(Assert.Single(pdf.Names), TestCertificates.Signer);
+                    Assert.Equal(pages, pdf.Pages);
                 }
             }
             Assert.Equal(new[] { first + " Signed", broken + " Failed", second + " Signed" },

@@ -307,6 +307,11 @@ namespace MyDigiSigner.Tests
             get { return _fields.GetSignatureNames(); }
         }
 
+        public int Pages
+        {
+            get { return _reader.NumberOfPages; }
+        }
+
         /// <summary> The signature checked, with the DER bytes of its signing certificate. </summary>
         public PdfPkcs7 Verify(string name, byte[] signer)
         {

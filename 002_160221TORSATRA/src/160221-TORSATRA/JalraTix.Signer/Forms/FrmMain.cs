@@ -153,7 +153,7 @@ namespace JalraTix.Signer
                                 dtRow["DocumentName"] = signSettings.SettingName;
                                 dtRow["ProcessStatus"] = ImageToByteArray(Resources.page_icon);
                                 dtRow["DocumentSourcePath"] = file;
-                                dtRow["DocumentDestinationPath"] = Path.Combine(txtDestination.Text, Path.GetFileNameWithoutExtension(file) + "_Signed.pdf");
+                                dtRow["DocumentDestinationPath"] = Path.Combine(txtDestination.Text, Path.ChangeExtension(file.Substring(txtSource.Text.Length).TrimStart(Path.DirectorySeparatorChar), null) + "_Signed.pdf");
                                 dtRow["Certificate"] = string.Empty;
                                 dtRow["SignedBy"] = string.Empty;
 
@@ -650,7 +650,8 @@ namespace JalraTix.Signer
                         {
                             foreach (var file in files)
                             {
-                                var destinationFilePath = System.IO.Path.Combine(txtDestination.Text, Path.GetFileNameWithoutExtension(file) + "_Signed.pdf");
+                                var destinationFilePath = System.IO.Path.Combine(txtDestination.Text, Path.ChangeExtension(file.Substring(this.txtSource.Text.Length).TrimStart(Path.DirectorySeparatorChar), null) + "_Signed.pdf");
+                                System.IO.Directory.CreateDirectory(Path.GetDirectoryName(destinationFilePath));
                                 DataRow dtRow = dataTable.NewRow();
 
                                 dtRow["DocumentName"] = signSettings.SettingName;
