@@ -1,10 +1,16 @@
+using System;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JalraTix.Toolkit.ASButtonControl;
 using JalraTix.Toolkit.ASComboBoxControl;
 using JalraTix.Toolkit.ASFormsTemplate;
+using JalraTix.Toolkit.ASGridViewControl;
+using JalraTix.Toolkit.ASGroupBoxControl;
 using JalraTix.Toolkit.ASLabelControl;
+using JalraTix.Toolkit.ASPanelControl;
+using JalraTix.Toolkit.ASProgessBarControl;
 using TestSupport;
 using Xunit;
 
@@ -88,6 +94,36 @@ namespace JalraTix.Toolkit.Tests
                         }
                     }
                     Assert.True(textPixels > 20, textPixels + " pixels of the text colour");
+                }
+            }
+        }
+
+        [Fact]
+        public void RepaintOfAPartDrawsTheBorderAtTheControlsEdge()
+        {
+            MethodInfo onPaint = typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic);
+            Color strip = Color.FromArgb(249, 157, 162);
+            var bordered = new[]
+            {
+                Tuple.Create((Control)new ASPanel { ShowBorder = true, BorderColor = Color.Red }, Color.Red),
+                Tuple.Create((Control)new ASGroupBox { BorderColor = Color.Red }, Color.Red),
+                Tuple.Create((Control)new ASProgressBar { ProgressBorderColor = Color.Red }, Color.Red),
+                Tuple.Create(new ASGridView().Controls["pnlErrorStrip"].Controls["tbPnlErrorStrip"], strip),
+                Tuple.Create(new ASReportGridView().Controls["pnlErrorStrip"].Controls["tbPnlErrorStrip"], strip),
+            };
+            foreach (var control in bordered)
+            {
+                using (var shot = new Bitmap(100, 60))
+                using (Graphics graphics = Graphics.FromImage(shot))
+                {
+                    graphics.Clear(Color.White);
+                    control.Item1.Size = shot.Size;
+
+                    onPaint.Invoke(control.Item1, new object[] { new PaintEventArgs(graphics, new Rectangle(40, 5, 30, 15)) });
+
+                    string name = control.Item1.GetType().Name;
+                    Assert.True(control.Item2.ToArgb() == shot.GetPixel(0, 15).ToArgb(), name + " has no border at its left edge");
+                    Assert.True(control.Item2.ToArgb() != shot.GetPixel(40, 15).ToArgb(), name + " draws a border around the repainted part");
                 }
             }
         }

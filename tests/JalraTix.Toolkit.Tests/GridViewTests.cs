@@ -3,11 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using JalraTix.Toolkit.ASGridViewControl;
+using JalraTix.Toolkit.ASGridViewControl.Cells;
 using JalraTix.Toolkit.ASGridViewControl.Columns;
+using JalraTix.Toolkit.ASGridViewControl.Controls;
+using JalraTix.Toolkit.ASTextBoxControl;
 using Xunit;
 
 namespace JalraTix.Toolkit.Tests
@@ -20,6 +26,25 @@ namespace JalraTix.Toolkit.Tests
         {
             public void EndEditOf(string column, int row) => OnCellEndEdit(new DataGridViewCellEventArgs(Columns[column].Index, row));
             public void UserDeletes(int row) => OnUserDeletingRow(new DataGridViewRowCancelEventArgs(Rows[row]));
+            public void ShowEditor(Control editor) => OnEditingControlShowing(new DataGridViewEditingControlShowingEventArgs(editor, DefaultCellStyle));
+
+            public bool Validates(string column, int row, string text) => GridViewTests.Validates(this, column, row, text, OnCellValidating);
+
+            public bool BeginEditOf(string column, int row)
+            {
+                var e = new DataGridViewCellCancelEventArgs(Columns[column].Index, row);
+                OnCellBeginEdit(e);
+                return !e.Cancel;
+            }
+        }
+
+        /// <summary>Validates text left in a cell as leaving its editor does (Mono validates no edit of a plain text cell).</summary>
+        internal static bool Validates(DataGridView grid, string column, int row, string text, Action<DataGridViewCellValidatingEventArgs> onCellValidating)
+        {
+            var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { grid.Columns[column].Index, row, text }, null);
+            onCellValidating(e);
+            return !e.Cancel;
         }
 
         private static ASGridColumn Column(string name, string columnType, string dataType, short width = 60, string validateEntry = null) =>
@@ -147,6 +172,118 @@ namespace JalraTix.Toolkit.Tests
                 grid["ConversionFactor", 0].Value = 0m;
                 Assert.False(grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
                 Assert.Equal("ConversionFactor must be greater than zero.", ErrorStrip(grid));
+
+                // a cell left empty: no percentage error, a conversion factor refused as zero is
+                grid.CurrentCell = grid["Discount", 0];
+                Assert.True(grid.Validates("Discount", 0, string.Empty));
+                grid.CurrentCell = grid["ConversionFactor", 0];
+                Assert.False(grid.Validates("ConversionFactor", 0, string.Empty));
+            }
+        }
+
+        [Fact]
+        public void EntryRulesTakeTheEmptyCellsOfANewRowAsZeroAndItsPlainTextCellsOpenWithoutSearch()
+        {
+            using (var form = new Form())
+            {
+                EntryGrid grid = ShowEntryGrid(form);
+                grid.Table.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, "U", DBNull.Value, DBNull.Value, DBNull.Value);
+
+                // no rate yet: the amount may be entered by hand; with no quantity it gives no rate
+                Assert.True(grid.BeginEditOf("ItemAmount", 3));
+                grid["ItemAmount", 3].Value = 12m;
+                grid.EndEditOf("ItemAmount", 3);
+                Assert.Equal(DBNull.Value, grid["Rate", 3].Value);
+
+                grid["Quantity", 3].Value = 3m;
+                grid.EndEditOf("Quantity", 3);
+                Assert.Equal(new object[] { 0m, 3m, 0m }, new[] { grid["ItemAmount", 3].Value, grid["UnitQuantity", 3].Value, grid["AlternateUnitQuantity", 3].Value });
+
+                grid["ItemAmount", 3].Value = 12m;
+                grid.EndEditOf("ItemAmount", 3);
+                Assert.Equal(4m, grid["Rate", 3].Value);
+                grid["ItemAmount", 3].Value = DBNull.Value;
+                grid.EndEditOf("ItemAmount", 3);
+                Assert.Equal(0m, grid["Rate", 3].Value);
+                grid["Quantity", 3].Value = DBNull.Value;
+                grid.EndEditOf("Quantity", 3);
+                Assert.Equal(new object[] { 0m, 0m }, new[] { grid["ItemAmount", 3].Value, grid["UnitQuantity", 3].Value });
+
+                grid.CurrentCell = grid["TransactionMode", 3];
+                var editor = new ASDataGridViewTextBoxControl();
+                grid.ShowEditor(editor);
+                Assert.Equal(ASSearch.ASSearchType.None, editor.Search.SearchType);
+
+                // the unsaved row has no key to collect
+                grid.UserDeletes(3);
+                Assert.Equal(string.Empty, grid.DeletedIds);
+            }
+        }
+
+        [Fact]
+        public void ComboColumnDefaultIsTheValueOfTheFirstItem()
+        {
+            var grid = new ASGridView();
+            grid.CreateColumns(new List<ASGridColumn> { Column("UnitId", "ComboBox", "INT") });
+            var units = new DataTable();
+            units.Columns.Add("UnitId", typeof(int));
+            units.Columns.Add("UnitName");
+            units.Rows.Add(7, "kg");
+
+            ((ASDataGridViewComboBoxColumn)grid.Columns["UnitId"]).SetDefaults(ComboBoxStyle.DropDownList, units, "UnitName", "UnitId");
+
+            Assert.Equal(7, grid.Table.Columns["UnitId"].DefaultValue);
+        }
+
+        [Fact]
+        public void ProgressCellsKeepTheTemplatesMaximumAndPaintValuesAboveInt16()
+        {
+            using (var form = new Form())
+            {
+                var grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
+                var column = new ASDataGridViewProgressColumn { Name = "Done", Width = 120 };
+                ((ASDataGridViewProgressCell)column.CellTemplate).MaximumValue = 80000;
+                grid.Columns.Add(column);
+                form.Controls.Add(grid);
+                grid.Rows.Add(40000);
+                form.Show();
+
+                var cell = (ASDataGridViewProgressCell)grid["Done", 0];
+                Assert.Equal(80000m, cell.MaximumValue);
+
+                using (var shot = new Bitmap(grid.Width, grid.Height))
+                using (Graphics graphics = Graphics.FromImage(shot))
+                {
+                    Rectangle bounds = grid.GetCellDisplayRectangle(0, 0, false);
+                    typeof(DataGridViewCell).GetMethod("Paint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cell, new object[] {
+                        graphics, bounds, bounds, 0, DataGridViewElementStates.Visible, 40000, null, string.Empty, grid.DefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All });
+                }
+            }
+        }
+
+        [Fact]
+        public void DateEditorReadsBackTheDateItShowsWhateverTheCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (var grid = new DataGridView())
+                using (var editor = new ASDataGridViewDateTimePickerControl { EditingControlDataGridView = grid })
+                {
+                    editor.Value = new DateTime(2026, 12, 5);
+                    object shown = editor.EditingControlFormattedValue;
+                    editor.Value = new DateTime(2026, 1, 1);
+
+                    editor.EditingControlFormattedValue = shown;
+
+                    Assert.Equal("05/12/2026", shown);
+                    Assert.Equal(new DateTime(2026, 12, 5), editor.Value);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using JalraTix.Toolkit.ASGridViewControl;
+using JalraTix.Toolkit.ASGridViewControl.Columns;
 using JalraTix.Toolkit.ASGridViewControl.Controls;
 using Xunit;
 
@@ -13,6 +14,9 @@ namespace JalraTix.Toolkit.Tests
         private sealed class ReportGrid : ASReportGridView
         {
             public void ShowEditor(Control editor) => OnEditingControlShowing(new DataGridViewEditingControlShowingEventArgs(editor, DefaultCellStyle));
+            public void EndEditOf(string column, int row) => OnCellEndEdit(new DataGridViewCellEventArgs(Columns[column].Index, row));
+            public void UserDeletes(int row) => OnUserDeletingRow(new DataGridViewRowCancelEventArgs(Rows[row]));
+            public bool Validates(string column, int row, string text) => GridViewTests.Validates(this, column, row, text, OnCellValidating);
         }
 
         [Fact]
@@ -47,6 +51,44 @@ namespace JalraTix.Toolkit.Tests
                 // the GridColumnsRow that text columns now get must still let their cells be edited
                 grid.CurrentCell = grid["Item", 0];
                 Assert.Null(Record.Exception(() => grid.ShowEditor(new ASDataGridViewTextBoxControl())));
+            }
+        }
+
+        [Fact]
+        public void EntryRulesTakeEmptyCellsAsZeroAndRefuseAClearedConversionFactor()
+        {
+            var columns = new DataTable();
+            foreach (string name in "ColumnName,Caption,DataType,Precision,Scale,DefaultValue,Visible,Frozen,Width,CellFormat".Split(','))
+            {
+                columns.Columns.Add(name);
+            }
+            foreach (string name in "DetailId,ItemMasterId,Quantity,Rate,ItemAmount,ConversionFactor,TransactionMode,UnitQuantity,AlternateUnitQuantity,Discount".Split(','))
+            {
+                columns.Rows.Add(name, name, name == "TransactionMode" ? "NVARCHAR" : name.EndsWith("Id") ? "INT" : "DECIMAL", 18, 2, "", true, false, 60, "");
+            }
+
+            using (var form = new Form())
+            {
+                var grid = new ReportGrid { Dock = DockStyle.Fill, AllowUserToAddRows = false, KeyColumnName = "DetailId" };
+                form.Controls.Add(grid);
+                grid.CreateColumns(columns);
+                ((ASDataGridViewTextBoxColumn)grid.Columns["Discount"]).ValidateEntry = "Percentage";
+                grid.Table.Rows.Add(DBNull.Value, 5, 3m, DBNull.Value, DBNull.Value, DBNull.Value, "U", DBNull.Value, DBNull.Value, DBNull.Value);
+                form.Show();
+
+                grid.EndEditOf("Quantity", 0);
+                Assert.Equal(new object[] { 0m, 3m, 0m }, new[] { grid["ItemAmount", 0].Value, grid["UnitQuantity", 0].Value, grid["AlternateUnitQuantity", 0].Value });
+                grid["Quantity", 0].Value = DBNull.Value;
+                grid.EndEditOf("Quantity", 0);
+                Assert.Equal(0m, grid["UnitQuantity", 0].Value);
+
+                grid.CurrentCell = grid["Discount", 0];
+                Assert.True(grid.Validates("Discount", 0, string.Empty));
+                grid.CurrentCell = grid["ConversionFactor", 0];
+                Assert.False(grid.Validates("ConversionFactor", 0, string.Empty));
+
+                grid.UserDeletes(0);
+                Assert.Equal(string.Empty, grid.DeletedIds);
             }
         }
     }

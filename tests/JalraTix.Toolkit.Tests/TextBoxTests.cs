@@ -41,5 +41,24 @@ namespace JalraTix.Toolkit.Tests
                 Assert.Equal("-5.00", box.Text);
             }
         }
+
+        [Fact]
+        public void EnterMovesToTheNextControl()
+        {
+            using (var form = new Form())
+            {
+                var box = new ASTextBox();
+                var next = new ASTextBox { Top = 30 };
+                form.Controls.Add(box);
+                form.Controls.Add(next);
+                form.Show();
+                box.Focus();
+
+                Message enter = Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                box.PreProcessMessage(ref enter);
+
+                Assert.Same(next, form.ActiveControl);
+            }
+        }
     }
 }

@@ -20,6 +20,8 @@ namespace MyDigiSigner.Tests
                 Assert.Equal("My Digi Signer", main.Text);
                 var grid = Find<ASGridViewDescriptive>(main, "agvFileList");
                 Assert.Equal("Document Details", grid.GridTitle);
+                // the designer collapses the description panel
+                Assert.False(grid.DescriptionPanelVisible);
                 Assert.Equal(new[]
                 {
                     "DocumentName:Document Profile", "ProcessStatus:Status", "DocumentSourcePath:Source Path",

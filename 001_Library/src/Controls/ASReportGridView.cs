@@ -337,7 +337,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
         ///</summary>
         private void tlpanError_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = ((Control)sender).ClientRectangle;
             ControlPaint.DrawBorder(e.Graphics, r, Color.FromArgb(249, 157, 162), ButtonBorderStyle.Solid);
         }
 
@@ -505,8 +505,8 @@ namespace JalraTix.Toolkit.ASGridViewControl
                 decimal _exeUnitQuantity = 0;
                 decimal _altUnitQuantity = 0;
 
-                decimal _quantity = Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
-                decimal _cnvFactor = Convert.ToDecimal(this["ConversionFactor", e.RowIndex].Value);
+                decimal _quantity = this["Quantity", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
+                decimal _cnvFactor = this["ConversionFactor", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(this["ConversionFactor", e.RowIndex].Value);
                 string _transMode = Convert.ToString(this["TransactionMode", e.RowIndex].Value);
 
                 if (_transMode == "U")
@@ -539,8 +539,8 @@ namespace JalraTix.Toolkit.ASGridViewControl
             {
                 decimal _itemAmount = 0;
 
-                decimal _quantity = Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
-                decimal _rate = Convert.ToDecimal(this["Rate", e.RowIndex].Value);
+                decimal _quantity = this["Quantity", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
+                decimal _rate = this["Rate", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(this["Rate", e.RowIndex].Value);
 
                 _itemAmount = _quantity * _rate;
 
@@ -793,7 +793,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                 {
                     if (this.Columns.Contains("ItemMasterId") && this["ItemMasterId", e.RowIndex].Value != DBNull.Value && !string.IsNullOrEmpty(Convert.ToString(this["ItemMasterId", e.RowIndex].Value)) && Convert.ToDecimal(this["ItemMasterId", e.RowIndex].Value) > 0)
                     {
-                        if (Convert.ToDecimal(e.FormattedValue) <= 0)
+                        if (!decimal.TryParse(Convert.ToString(e.FormattedValue), out decimal conversionFactor) || conversionFactor <= 0)
                         {
                             ShowError("ConversionFactor must be greater than zero.");
                             e.Cancel = true;
@@ -810,7 +810,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                     {
                         if ((ASEntryType)Enum.Parse(typeof(ASEntryType), Convert.ToString(asColumn.ValidateEntry), true) == ASEntryType.Percentage)
                         {
-                            if (Convert.ToDecimal(e.FormattedValue) > 100)
+                            if (decimal.TryParse(Convert.ToString(e.FormattedValue), out decimal percentage) && percentage > 100)
                             {
                                 ShowError(this.Columns[e.ColumnIndex].HeaderText + " should be less than 100.");
                                 e.Cancel = true;
@@ -1067,7 +1067,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                 {
                     if (!string.IsNullOrEmpty(KeyColumnName))
                     {
-                        if (this.Columns.Contains(KeyColumnName) && Convert.ToDecimal(e.Row.Cells[KeyColumnName].Value) > 0)
+                        if (this.Columns.Contains(KeyColumnName) && e.Row.Cells[KeyColumnName].Value != DBNull.Value && Convert.ToDecimal(e.Row.Cells[KeyColumnName].Value) > 0)
                         {
                             if (string.IsNullOrEmpty(_deletedIds))
                             {

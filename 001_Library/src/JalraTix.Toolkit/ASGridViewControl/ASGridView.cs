@@ -390,7 +390,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
         private void tlpanError_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle panelRectangle = e.ClipRectangle;
+            Rectangle panelRectangle = ((Control)sender).ClientRectangle;
             ControlPaint.DrawBorder(e.Graphics, panelRectangle, Color.FromArgb(249, 157, 162), ButtonBorderStyle.Solid);
         }
 
@@ -555,8 +555,8 @@ namespace JalraTix.Toolkit.ASGridViewControl
             try
             {
                 decimal unitQuantity = decimal.Zero, alternateUnitQuantity = decimal.Zero;
-                decimal quantity = System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
-                decimal conversionFactor = System.Convert.ToDecimal(this["ConversionFactor", e.RowIndex].Value);
+                decimal quantity = this["Quantity", e.RowIndex].Value == DBNull.Value ? decimal.Zero : System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
+                decimal conversionFactor = this["ConversionFactor", e.RowIndex].Value == DBNull.Value ? decimal.Zero : System.Convert.ToDecimal(this["ConversionFactor", e.RowIndex].Value);
                 string transationMode = System.Convert.ToString(this["TransactionMode", e.RowIndex].Value);
 
                 if (transationMode == "U")
@@ -584,8 +584,8 @@ namespace JalraTix.Toolkit.ASGridViewControl
             try
             {
                 decimal itemAmount = decimal.Zero;
-                decimal quantity = System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
-                decimal rate = System.Convert.ToDecimal(this["Rate", e.RowIndex].Value);
+                decimal quantity = this["Quantity", e.RowIndex].Value == DBNull.Value ? decimal.Zero : System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
+                decimal rate = this["Rate", e.RowIndex].Value == DBNull.Value ? decimal.Zero : System.Convert.ToDecimal(this["Rate", e.RowIndex].Value);
 
                 itemAmount = (quantity * rate);
                 this["ItemAmount", e.RowIndex].Value = itemAmount;
@@ -626,7 +626,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
             try
             {
                 // item amount can not be edited by hand while the rate is greater than zero.
-                if (this.Columns[e.ColumnIndex].Name.ToUpper() == "ITEMAMOUNT" && this.Columns.Contains("Rate") && System.Convert.ToDecimal(this["Rate", e.RowIndex].Value) > decimal.Zero)
+                if (this.Columns[e.ColumnIndex].Name.ToUpper() == "ITEMAMOUNT" && this.Columns.Contains("Rate") && this["Rate", e.RowIndex].Value != DBNull.Value && System.Convert.ToDecimal(this["Rate", e.RowIndex].Value) > decimal.Zero)
                 {
                     e.Cancel = true;
                     ShowError("You can not edit item amount when rate is grater than 0.");
@@ -775,9 +775,9 @@ namespace JalraTix.Toolkit.ASGridViewControl
                         }
                     }
 
-                    if (this.Columns[e.ColumnIndex].Name == "ItemAmount" && this.Columns.Contains("Rate") && System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value) > decimal.Zero)
+                    if (this.Columns[e.ColumnIndex].Name == "ItemAmount" && this.Columns.Contains("Rate") && this["Quantity", e.RowIndex].Value != DBNull.Value && System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value) > decimal.Zero)
                     {
-                        this["Rate", e.RowIndex].Value = (System.Convert.ToDecimal(this["ItemAmount", e.RowIndex].Value) / System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value));
+                        this["Rate", e.RowIndex].Value = ((this["ItemAmount", e.RowIndex].Value == DBNull.Value ? decimal.Zero : System.Convert.ToDecimal(this["ItemAmount", e.RowIndex].Value)) / System.Convert.ToDecimal(this["Quantity", e.RowIndex].Value));
                     }
 
                     if (this.Columns[e.ColumnIndex].Name == "Quantity" || this.Columns[e.ColumnIndex].Name == "Rate" || this.Columns[e.ColumnIndex].Name == "ItemAmount")
@@ -815,7 +815,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                     return;
 
                 if (this.Columns[e.ColumnIndex].Name == "ConversionFactor" && this.Columns.Contains("ItemMasterId") && this["ItemMasterId", e.RowIndex].Value != DBNull.Value && !string.IsNullOrEmpty(System.Convert.ToString(this["ItemMasterId", e.RowIndex].Value))
-                    && System.Convert.ToDecimal(this["ItemMasterId", e.RowIndex].Value) > decimal.Zero && System.Convert.ToDecimal(e.FormattedValue) <= decimal.Zero)
+                    && System.Convert.ToDecimal(this["ItemMasterId", e.RowIndex].Value) > decimal.Zero && (!decimal.TryParse(System.Convert.ToString(e.FormattedValue), out decimal conversionFactor) || conversionFactor <= decimal.Zero))
                 {
                     ShowError("ConversionFactor must be greater than zero.");
                     e.Cancel = true;
@@ -826,7 +826,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                     ASDataGridViewTextBoxColumn gridTextBoxColumn = this.Columns[this.CurrentCell.ColumnIndex] as ASDataGridViewTextBoxColumn;
                     if (gridTextBoxColumn != null && !string.IsNullOrEmpty(System.Convert.ToString(gridTextBoxColumn.ValidateEntry)) && (ValidationType.ASEntryType)Enum.Parse(typeof(ValidationType.ASEntryType), System.Convert.ToString(gridTextBoxColumn.ValidateEntry), true) == ValidationType.ASEntryType.Percentage)
                     {
-                        if (System.Convert.ToDecimal(e.FormattedValue) > 100)
+                        if (decimal.TryParse(System.Convert.ToString(e.FormattedValue), out decimal percentage) && percentage > 100)
                         {
                             ShowError(this.Columns[e.ColumnIndex].HeaderText + " should be less than 100.");
                             e.Cancel = true;
@@ -1063,7 +1063,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
                     if (gridTextBoxColumn.GridColumnsRow != null)
                     {
-                        gridTextBoxEditingControl.Search.SearchType = (ASSearch.ASSearchType)Enum.Parse(typeof(ASSearch.ASSearchType), Convert.ToString(gridTextBoxColumn.GridColumnsRow.SearchType), true);
+                        gridTextBoxEditingControl.Search.SearchType = string.IsNullOrEmpty(gridTextBoxColumn.GridColumnsRow.SearchType) ? ASSearch.ASSearchType.None : (ASSearch.ASSearchType)Enum.Parse(typeof(ASSearch.ASSearchType), Convert.ToString(gridTextBoxColumn.GridColumnsRow.SearchType), true);
                         gridTextBoxEditingControl.Search.SearchColumnIdName = Convert.ToString(gridTextBoxColumn.GridColumnsRow.SearchColumnIdName);
                         gridTextBoxEditingControl.Search.SearchColumnName = Convert.ToString(gridTextBoxColumn.GridColumnsRow.SearchColumnName);
                         gridTextBoxEditingControl.Search.SearchCondition = Convert.ToString(gridTextBoxColumn.GridColumnsRow.SearchCondition);
@@ -1106,7 +1106,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
                 if (!e.Cancel && !string.IsNullOrEmpty(this.KeyColumnName) && this.Columns.Contains(this.KeyColumnName))
                 {
-                    if (System.Convert.ToDecimal(e.Row.Cells[KeyColumnName].Value) > decimal.Zero)
+                    if (e.Row.Cells[KeyColumnName].Value != DBNull.Value && System.Convert.ToDecimal(e.Row.Cells[KeyColumnName].Value) > decimal.Zero)
                     {
                         if (string.IsNullOrEmpty(this._deletedIds))
                             this._deletedIds = System.Convert.ToString(e.Row.Cells[KeyColumnName].Value);

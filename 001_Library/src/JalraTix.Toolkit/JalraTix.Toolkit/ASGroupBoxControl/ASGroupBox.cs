@@ -38,14 +38,14 @@ namespace JalraTix.Toolkit.ASGroupBoxControl
         protected override void OnPaint(PaintEventArgs e)
         {
             Size textSize = TextRenderer.MeasureText(Text, Font);
-            Rectangle borderRect = e.ClipRectangle;
+            Rectangle borderRect = ClientRectangle;
             borderRect.Y = (borderRect.Y + (textSize.Height / 2));
             borderRect.Height = (borderRect.Height - (textSize.Height / 2));
 
             ControlPaint.DrawBorder(e.Graphics, borderRect, _borderColor, ButtonBorderStyle.Solid);
 
             //Paint the Background of the Text area
-            Rectangle textRect = e.ClipRectangle;
+            Rectangle textRect = ClientRectangle;
             textRect.X = (textRect.X + 6);
             textRect.Width = textSize.Width;
             textRect.Height = textSize.Height;

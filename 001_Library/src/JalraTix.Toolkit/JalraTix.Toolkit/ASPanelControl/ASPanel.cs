@@ -68,7 +68,7 @@ namespace JalraTix.Toolkit.ASPanelControl
         {
             if (_showBorder)
             {
-                Rectangle rc = e.ClipRectangle;
+                Rectangle rc = ClientRectangle;
                 ControlPaint.DrawBorder(e.Graphics, rc, _borderColor, ButtonBorderStyle.Solid);
             }
         }

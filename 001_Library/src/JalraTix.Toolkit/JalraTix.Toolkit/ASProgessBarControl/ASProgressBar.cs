@@ -125,7 +125,7 @@ namespace JalraTix.Toolkit.ASProgessBarControl
         {
             Graphics g = e.Graphics;
             Rectangle rect = ClientRectangle;
-            Rectangle rc = e.ClipRectangle;
+            Rectangle rc = ClientRectangle;
 
 
 

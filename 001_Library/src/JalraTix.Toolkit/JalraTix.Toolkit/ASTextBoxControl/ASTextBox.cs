@@ -122,7 +122,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
                     }
                     else
                     {
-                        SelectNextControl(this, true, true, true, true);
+                        (this is JalraTix.Toolkit.ASGridViewControl.Controls.ASDataGridViewTextBoxControl ? this : TopLevelControl).SelectNextControl(this, true, true, true, true);
                     }
                 }
 

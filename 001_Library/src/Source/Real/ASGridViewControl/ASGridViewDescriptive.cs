@@ -77,17 +77,17 @@ namespace JalraTix.Toolkit.ASGridViewControl
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [Browsable(true)]
-        [DefaultValue(false)]
+        [DefaultValue(true)]
         [Category("JalraTix Software"), Description("Gets the DataGridView Descriptive control.")]
         public bool DescriptionPanelVisible
         {
             get
             {
-                return this.Panel2Collapsed;
+                return !this.Panel2Collapsed;
             }
             set
             {
-                this.Panel2Collapsed = value;
+                this.Panel2Collapsed = !value;
             }
         }
 

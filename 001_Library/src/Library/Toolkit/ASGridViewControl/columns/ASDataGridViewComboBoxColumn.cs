@@ -73,7 +73,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Columns
 
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
-                    ((DataTable)this.DataGridView.DataSource).Columns[this.DataPropertyName].DefaultValue = dataTable.Rows[0][displayMember];
+                    ((DataTable)this.DataGridView.DataSource).Columns[this.DataPropertyName].DefaultValue = dataTable.Rows[0][valueMember];
                 }
             }
             catch

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using JalraTix.Toolkit.ASDateTimePickerControl;
 
@@ -54,7 +55,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Controls
             {
                 if (value is string)
                 {
-                    Value = DateTime.Parse((string)value);
+                    Value = Format == DateTimePickerFormat.Custom && DateTime.TryParseExact((string)value, CustomFormat, null, DateTimeStyles.None, out DateTime date) ? date : DateTime.Parse((string)value);
                 }
             }
         }

@@ -105,7 +105,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
         {
             try
             {
-                if (value == null || value == DBNull.Value || Convert.ToInt16(value) == 0)
+                if (value == null || value == DBNull.Value || Convert.ToInt32(value) == 0)
                 {
                     value = 0;
                 }
@@ -156,6 +156,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
                 if (oASDataGridViewProgressCell != null)
                 {
                     oASDataGridViewProgressCell.ProgressBarColor = this.progressBarColor;
+                    oASDataGridViewProgressCell.MaximumValue = this.maximumValue;
                 }
                 return oASDataGridViewProgressCell;
             }
