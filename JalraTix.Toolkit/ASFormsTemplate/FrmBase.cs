@@ -86,10 +86,10 @@ namespace JalraTix.Toolkit.ASFormsTemplate
                 DialogResult ResultDialog = DialogResult.None;
                 switch (oMessageBoxIcon)
                 {
-                    case MessageBoxIcon.Hand:
+                    case MessageBoxIcon.Error:
                         ResultDialog = MessageBox.Show(msg, caption, MessageBoxButtons.OK, oMessageBoxIcon);
                         break;
-                    case MessageBoxIcon.Asterisk:
+                    case MessageBoxIcon.Information:
                         ResultDialog = MessageBox.Show(msg, caption, MessageBoxButtons.OK, oMessageBoxIcon);
                         break;
                     case MessageBoxIcon.Question:
@@ -100,7 +100,7 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message.ToString(), caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return System.Windows.Forms.DialogResult.None;
             }
         }
@@ -110,16 +110,16 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             {
                 if (ex.InnerException != null && ex.InnerException.Message != null)
                 {
-                    MessageBox.Show(ex.InnerException.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.InnerException.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    MessageBox.Show(ex.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception oEx)
             {
-                MessageBox.Show(oEx.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(oEx.Message.ToString(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #region Loader process

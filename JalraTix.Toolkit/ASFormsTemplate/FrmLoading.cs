@@ -153,7 +153,7 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             catch (Exception)
             {
                 e.Cancel = true;
-                MessageBox.Show("DoTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("DoTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 MethodInvokerStatement();
                 void MethodInvokerStatement()
                 {
@@ -180,7 +180,7 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             }
             catch (Exception)
             {
-                MessageBox.Show("CompletedTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("CompletedTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
             }
         }

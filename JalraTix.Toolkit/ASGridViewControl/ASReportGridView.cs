@@ -890,7 +890,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                     return ProcessTabKey(keyData);
                 }
 
-                if (keyData == (Keys.LButton | Keys.MButton | Keys.Back | Keys.Control))
+                if (keyData == (Keys.Return | Keys.Control))
                 {
                     return false;
                 }
@@ -920,7 +920,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                     return ProcessTabKey(e.KeyData);
                 }
 
-                if (e.KeyData == (Keys.LButton | Keys.MButton | Keys.Back | Keys.Control))
+                if (e.KeyData == (Keys.Return | Keys.Control))
                 {
                     return false;
                 }

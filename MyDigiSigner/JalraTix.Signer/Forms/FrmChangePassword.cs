@@ -25,31 +25,31 @@ namespace JalraTix.Signer
 
                 if (ComputeHash(txtCurrentPassword.Text) != passwordHash)
                 {
-                    ShowMessage("Current password is not valid.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Current password is not valid.", MessageBoxIcon.Error, "My Digi Signer");
                     txtCurrentPassword.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(txtNewPassword.Text))
                 {
-                    ShowMessage("New password is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("New password is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtNewPassword.Focus();
                     return;
                 }
                 if (txtNewPassword.Text != txtConfirmPassword.Text)
                 {
-                    ShowMessage("New password and confirm password do not match.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("New password and confirm password do not match.", MessageBoxIcon.Error, "My Digi Signer");
                     txtConfirmPassword.Focus();
                     return;
                 }
 
                 Directory.CreateDirectory(DataFileExtensions.DataFolder);
                 File.WriteAllText(passwordFile, ComputeHash(txtNewPassword.Text));
-                ShowMessage("Password changed successfully.", MessageBoxIcon.Asterisk, "My Digi Signer");
+                ShowMessage("Password changed successfully.", MessageBoxIcon.Information, "My Digi Signer");
                 Close();
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 

@@ -45,7 +45,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -60,7 +60,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -73,7 +73,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -85,7 +85,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -102,7 +102,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -116,60 +116,60 @@ namespace JalraTix.Signer
             {
                 if (string.IsNullOrEmpty(txtSettingsName.Text))
                 {
-                    ShowMessage("Document profile name is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Document profile name is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtSettingsName.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(txtSource.Text))
                 {
-                    ShowMessage("Source path is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Source path is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtSource.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(txtDestination.Text))
                 {
-                    ShowMessage("Destination path is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Destination path is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtDestination.Focus();
                     return;
                 }
 
                 if (Convert.ToInt32(txtLeft.Text) == 0)
                 {
-                    ShowMessage("Left Position is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Left Position is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtLeft.Focus();
                     return;
                 }
 
                 if (Convert.ToInt32(txtBottom.Text) == 0)
                 {
-                    ShowMessage("Bottom Position is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Bottom Position is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtBottom.Focus();
                     return;
                 }
 
                 if (Convert.ToInt32(txtWidth.Text) == 0)
                 {
-                    ShowMessage("Width for position is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Width for position is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtWidth.Focus();
                     return;
                 }
 
                 if (Convert.ToInt32(txtHeight.Text) == 0)
                 {
-                    ShowMessage("Height for position is required. Please enter first.", MessageBoxIcon.Hand, "My Digi Signer");
+                    ShowMessage("Height for position is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
                     txtHeight.Focus();
                     return;
                 }
 
 
                 SaveSettings();
-                ShowMessage("Save Successfully", MessageBoxIcon.Asterisk, "My Digi Signer");
+                ShowMessage("Save Successfully", MessageBoxIcon.Information, "My Digi Signer");
                 Close();
                 Dispose();
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
         private void ControlSettings()
@@ -521,7 +521,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
 
         }
@@ -534,7 +534,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
 
         }
@@ -556,7 +556,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -567,7 +567,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -591,7 +591,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -603,7 +603,7 @@ namespace JalraTix.Signer
             }
             catch (Exception ex)
             {
-                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Hand, "My Digi Signer");
+                ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
     }
