@@ -46,15 +46,11 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             set
             {
                 _maximumValue = value;
-                MethodInvokerStatement();
-                void MethodInvokerStatement()
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    this.Invoke(new MethodInvoker(delegate
-                    {
-                        prbLoading.Value = 0;
-                        prbLoading.MaximumValue = _maximumValue;
-                    }));
-                }
+                    prbLoading.Value = 0;
+                    prbLoading.MaximumValue = _maximumValue;
+                }));
             }
         }
 
@@ -125,15 +121,11 @@ namespace JalraTix.Toolkit.ASFormsTemplate
         {
             try
             {
-                MethodInvokerStatement();
-                void MethodInvokerStatement()
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    this.Invoke(new MethodInvoker(delegate
-                    {
-                        prbLoading.ShowPercentage = true;
-                        prbLoading.Value += 1;
-                    }));
-                }
+                    prbLoading.ShowPercentage = true;
+                    prbLoading.Value += 1;
+                }));
                 Application.DoEvents();
             }
             catch (Exception)
@@ -154,14 +146,10 @@ namespace JalraTix.Toolkit.ASFormsTemplate
             {
                 e.Cancel = true;
                 MessageBox.Show("DoTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                MethodInvokerStatement();
-                void MethodInvokerStatement()
+                this.Invoke(new MethodInvoker(delegate
                 {
-                    this.Invoke(new MethodInvoker(delegate
-                    {
-                        Close();
-                    }));
-                }
+                    Close();
+                }));
             }
         }
         void ProcessThread_RunWorkerCompleted(System.Object sender, RunWorkerCompletedEventArgs e)
