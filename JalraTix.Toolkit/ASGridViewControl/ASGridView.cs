@@ -224,7 +224,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                         this.Columns[item.ColumnName].ReadOnly = item.ReadOnly;
                         this.Columns[item.ColumnName].Visible = item.Visible;
                         this.Columns[item.ColumnName].Frozen = item.Frozen;
-                        this.Columns[item.ColumnName].Width = (int)item.Width;
+                        this.Columns[item.ColumnName].Width = item.Width;
 
                         if (item.CellFormat != null)
                             this.Columns[item.ColumnName].DefaultCellStyle.Format = item.CellFormat?.Trim();
@@ -354,7 +354,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                 label1.Dock = DockStyle.Fill;
                 label1.Name = "lblError";
                 label1.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                label1.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                label1.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
                 label1.Padding = new Padding(0, 4, 0, 0);
                 label1.ForeColor = Color.DarkRed;
                 label1.Click += ErrorStrip_Click;

@@ -979,7 +979,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
                 Rows.Cast<DataGridViewRow>().Where(r => r.Index >= 0).All(r =>
                 {
-                    Rows[r.Index].HeaderCell.Value = string.Format("{0} ", r.Index + 1).ToString();
+                    Rows[r.Index].HeaderCell.Value = string.Format("{0} ", r.Index + 1);
                     r.Height = 22;
                     return true;
                 });

@@ -132,8 +132,8 @@ namespace JalraTix.Toolkit.ASProgessBarControl
 
             try
             {
-                decimal percent = (Convert.ToDecimal((100m * _Value) / _maximumValue));
-                decimal prog = Convert.ToDecimal(percent / 100);
+                decimal percent = (100m * _Value) / _maximumValue;
+                decimal prog = percent / 100;
                 if (showPercentage)
                 {
                     Text = string.Format("{0:F2}", percent) + " %";

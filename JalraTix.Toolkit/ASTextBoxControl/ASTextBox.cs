@@ -94,7 +94,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
 
 
                         ASFormsTemplate.FrmSearch sfrm = new ASFormsTemplate.FrmSearch();
-                        sfrm.SearchText = Text.ToString();
+                        sfrm.SearchText = Text;
                         sfrm.Search = _search;
                         if (sfrm.ShowDialog() == DialogResult.OK)
                         {
@@ -333,8 +333,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
                 }
 
 
-                int left = 0;
-                left = Text.IndexOf(".", 0);
+                int left = Text.IndexOf(".", 0);
                 if (keyChar == 46)
                 {
                     if (left > 0)
@@ -378,9 +377,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
                 {
                     Text = "0";
                 }
-                int left = 0;
-
-                left = Text.IndexOf(".", 0);
+                int left = Text.IndexOf(".", 0);
                 if (left == 0)
                 {
                     Text = "0" + Text;

@@ -112,8 +112,8 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
 
                 // Obtain the drawn percent
                 int nCurrent = Convert.ToInt32(value);
-                decimal dPercent = Convert.ToDecimal((decimal)(100 * nCurrent) / this.maximumValue);
-                decimal dWidthPercent = Convert.ToDecimal(dPercent / 100);
+                decimal dPercent = (100 * nCurrent) / this.maximumValue;
+                decimal dWidthPercent = dPercent / 100;
                 // Obtains the column width betwween the values.
                 Rectangle rectGrid = cellBounds;
                 rectGrid.Width = Convert.ToInt32(Math.Ceiling(rectGrid.Width * dWidthPercent));

@@ -370,9 +370,7 @@ namespace JalraTix.Signer
                 this.rbtnCurrentUser.Checked = true;
                 this.rbtnPdfDocumtent.Checked = true;
 
-                System.Text.Encoding enc = System.Text.Encoding.ASCII;
-
-                var result = enc.GetString(Resources.Columns);
+                var result = System.Text.Encoding.ASCII.GetString(Resources.Columns);
 
                 List<ASGridColumn> _ASGridColumns = JsonConvert.DeserializeObject<List<ASGridColumn>>(result);
 
@@ -445,8 +443,7 @@ namespace JalraTix.Signer
                 openFileDialog.Description = "Select pdf files path for sign.";
                 openFileDialog.ShowNewFolderButton = true;
                 openFileDialog.RootFolder = Environment.SpecialFolder.MyComputer;
-                DialogResult dialog = openFileDialog.ShowDialog();
-                if (dialog == DialogResult.OK)
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     control.Text = openFileDialog.SelectedPath;
                 }
@@ -509,13 +506,13 @@ namespace JalraTix.Signer
                     {
                         sigSettings.SigningPage = pageNo;
                         sigSettings.AdobeSignStatus = chkAdobeSign.Checked;
-                        sigSettings.SignX = (float)signSettings.Left;
-                        sigSettings.SignY = (float)signSettings.Bottom;
-                        sigSettings.SignWidth = (float)signSettings.Width;
-                        sigSettings.SignHeight = (float)signSettings.Height;
+                        sigSettings.SignX = signSettings.Left;
+                        sigSettings.SignY = signSettings.Bottom;
+                        sigSettings.SignWidth = signSettings.Width;
+                        sigSettings.SignHeight = signSettings.Height;
 
                         sigSettings.Font = new SignatureFont();
-                        sigSettings.Font.SignatureFontSize = (int)signSettings.FontSize;
+                        sigSettings.Font.SignatureFontSize = signSettings.FontSize;
 
                         sigSettings.Label = new SignatureLabel();
                         sigSettings.Label.DateFormat = signSettings.DateFormat;
@@ -673,8 +670,7 @@ namespace JalraTix.Signer
 
                     Application.DoEvents();
 
-                    var count = agvFileList.ASGridView.Rows.Count;
-                    string documentCount = count.ToString();
+                    string documentCount = agvFileList.ASGridView.Rows.Count.ToString();
 
                     int passedDocuments = 0;
                     int failedDocuments = 0;
@@ -782,7 +778,6 @@ namespace JalraTix.Signer
         private X509Certificate2Collection GetCertificatesFromStore(StoreLocation store)
         {
             X509Store certificateStore = new X509Store();
-            X509Certificate2Collection collection = new X509Certificate2Collection();
 
             try
             {
@@ -843,8 +838,7 @@ namespace JalraTix.Signer
                     if (!string.IsNullOrEmpty(csp)) { csp = "Service Provider: " + csp; }
                 }
 
-                string certDetails = "";
-                certDetails = "Issued To: " + cert.GetNameInfo(X509NameType.SimpleName, false);
+                string certDetails = "Issued To: " + cert.GetNameInfo(X509NameType.SimpleName, false);
                 certDetails = certDetails + Environment.NewLine + Environment.NewLine + "Issued By: " + cert.GetNameInfo(X509NameType.SimpleName, true);
                 certDetails = certDetails + Environment.NewLine + Environment.NewLine + "Valid From: " + cert.NotBefore.ToShortDateString();
                 certDetails = certDetails + Environment.NewLine + Environment.NewLine + "Valid To: " + cert.NotAfter.ToShortDateString();

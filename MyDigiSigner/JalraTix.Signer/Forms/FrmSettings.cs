@@ -427,9 +427,7 @@ namespace JalraTix.Signer
                 fd.ShowNewFolderButton = true;
                 fd.RootFolder = Environment.SpecialFolder.MyComputer;
 
-                DialogResult result = fd.ShowDialog();
-
-                if (result == DialogResult.OK)
+                if (fd.ShowDialog() == DialogResult.OK)
                 {
                     control.Text = fd.SelectedPath;
                 }
@@ -577,8 +575,7 @@ namespace JalraTix.Signer
             try
             {
 
-                bool result1 = Int32.TryParse((txtSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Value?.ToString(), out var parsedValue1);
-                if (result1)
+                if (Int32.TryParse((txtSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Value?.ToString(), out _))
                 {
                     SignSettings setting = (txtSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Row as SignSettings;
                     Clear();
