@@ -324,8 +324,8 @@ namespace JalraTix.Toolkit.ASGridViewControl
         {
             try
             {
-                ASLabel label1 = new ASLabel();
-                PictureBox pictureBox1 = new PictureBox();
+                ASLabel lblError = new ASLabel();
+                PictureBox picCloseIcon = new PictureBox();
                 TableLayoutPanel tlpanError = new TableLayoutPanel();
 
                 ASPanel pnlErrorStrip = new ASPanel();
@@ -342,25 +342,25 @@ namespace JalraTix.Toolkit.ASGridViewControl
                 tlpanError.Name = "tbPnlErrorStrip";
                 tlpanError.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
-                pictureBox1.Image = Properties.Resources.close_icon;
-                pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
-                pictureBox1.Size = new Size(16, 16);
-                pictureBox1.Margin = new Padding(4, 4, 0, 0);
+                picCloseIcon.Image = Properties.Resources.close_icon;
+                picCloseIcon.SizeMode = PictureBoxSizeMode.StretchImage;
+                picCloseIcon.Size = new Size(16, 16);
+                picCloseIcon.Margin = new Padding(4, 4, 0, 0);
 
-                tlpanError.Controls.Add(pictureBox1);
+                tlpanError.Controls.Add(picCloseIcon);
 
-                // label1
-                label1.Text = "Error Testing...";
-                label1.Dock = DockStyle.Fill;
-                label1.Name = "lblError";
-                label1.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                label1.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
-                label1.Padding = new Padding(0, 4, 0, 0);
-                label1.ForeColor = Color.DarkRed;
-                label1.Click += ErrorStrip_Click;
+                // lblError
+                lblError.Text = "Error Testing...";
+                lblError.Dock = DockStyle.Fill;
+                lblError.Name = "lblError";
+                lblError.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                lblError.Anchor = (AnchorStyles.Left | AnchorStyles.Right);
+                lblError.Padding = new Padding(0, 4, 0, 0);
+                lblError.ForeColor = Color.DarkRed;
+                lblError.Click += ErrorStrip_Click;
 
                 tlpanError.Paint += tlpanError_Paint;
-                tlpanError.Controls.Add(label1);
+                tlpanError.Controls.Add(lblError);
 
                 pnlErrorStrip.Controls.Add(tlpanError);
                 pnlErrorStrip.ShowBorder = true;

@@ -260,16 +260,16 @@ namespace JalraTix.Toolkit.ASGridViewControl
             ASLabel lblError = new ASLabel();
             PictureBox picCloseIcon = new PictureBox();
             TableLayoutPanel tlpanError = new TableLayoutPanel();
-            ASPanel pnlPanel = new ASPanel();
+            ASPanel pnlErrorStrip = new ASPanel();
 
             #region Error Strip Panel
 
-            pnlPanel.Name = "pnlErrorStrip";
-            pnlPanel.ShowBorder = true;
-            pnlPanel.Dock = DockStyle.Bottom;
-            pnlPanel.Height = 25;
-            pnlPanel.BringToFront();
-            pnlPanel.BackColor = Color.FromArgb(254, 235, 236);
+            pnlErrorStrip.Name = "pnlErrorStrip";
+            pnlErrorStrip.ShowBorder = true;
+            pnlErrorStrip.Dock = DockStyle.Bottom;
+            pnlErrorStrip.Height = 25;
+            pnlErrorStrip.BringToFront();
+            pnlErrorStrip.BackColor = Color.FromArgb(254, 235, 236);
 
             #endregion Error Strip Panel
 
@@ -308,10 +308,10 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
             #endregion Error Strip Label
 
-            pnlPanel.Controls.Add(tlpanError);
-            pnlPanel.ShowBorder = true;
-            this.Controls.Add(pnlPanel);
-            pnlPanel.Hide();
+            pnlErrorStrip.Controls.Add(tlpanError);
+            pnlErrorStrip.ShowBorder = true;
+            this.Controls.Add(pnlErrorStrip);
+            pnlErrorStrip.Hide();
 
             #endregion Error Strip
         }
@@ -502,7 +502,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
         {
             try
             {
-                decimal _exeUnitQuantity = 0;
+                decimal _unitQuantity = 0;
                 decimal _altUnitQuantity = 0;
 
                 decimal _quantity = this["Quantity", e.RowIndex].Value == DBNull.Value ? 0 : Convert.ToDecimal(this["Quantity", e.RowIndex].Value);
@@ -511,16 +511,16 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
                 if (_transMode == "U")
                 {
-                    _exeUnitQuantity = _quantity;
+                    _unitQuantity = _quantity;
                     _altUnitQuantity = _quantity * _cnvFactor;
                 }
                 else if (_transMode == "A")
                 {
                     _altUnitQuantity = _quantity;
-                    _exeUnitQuantity = _quantity / _cnvFactor;
+                    _unitQuantity = _quantity / _cnvFactor;
                 }
 
-                this["UnitQuantity", e.RowIndex].Value = _exeUnitQuantity;
+                this["UnitQuantity", e.RowIndex].Value = _unitQuantity;
                 this["AlternateUnitQuantity", e.RowIndex].Value = _altUnitQuantity;
             }
             catch (Exception)
@@ -706,18 +706,18 @@ namespace JalraTix.Toolkit.ASGridViewControl
                         else
                         {
                             this.Columns.Cast<DataGridViewColumn>().Where(c => c is ASDataGridViewTextBoxColumn && ((ASDataGridViewTextBoxColumn)c).SearchType == column.SearchType).All(
-                                column1 =>
+                                searchColumn =>
                                 {
-                                    switch (column1.ValueType.Name.ToUpper())
+                                    switch (searchColumn.ValueType.Name.ToUpper())
                                     {
                                         case "INT32":
                                         case "DECIMAL":
                                         case "DOUBLE":
-                                            this[column1.Name, e.RowIndex].Value = 0;
+                                            this[searchColumn.Name, e.RowIndex].Value = 0;
                                             break;
 
                                         case "STRING":
-                                            this[column1.Name, e.RowIndex].Value = string.Empty;
+                                            this[searchColumn.Name, e.RowIndex].Value = string.Empty;
                                             break;
                                     }
                                     return true;

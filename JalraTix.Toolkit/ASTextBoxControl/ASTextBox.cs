@@ -220,7 +220,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
             BackColor = Color.MistyRose;
             ResumeLayout(false);
         }
-        private bool CheckNumeric1(char keyChar)
+        private bool IsValidNumericKey(char keyChar)
         {
             try
             {

@@ -42,7 +42,7 @@ namespace MyDigiSigner.Tests
         }
 
         [Theory]
-        [InlineData("txtSettingsName", "", "Document profile name is required. Please enter first.")]
+        [InlineData("cmbSettingsName", "", "Document profile name is required. Please enter first.")]
         [InlineData("txtSource", "", "Source path is required. Please enter first.")]
         [InlineData("txtDestination", "", "Destination path is required. Please enter first.")]
         [InlineData("txtLeft", "0", "Left Position is required. Please enter first.")]
@@ -78,7 +78,7 @@ namespace MyDigiSigner.Tests
                 Assert.Equal(new[] { "Duplicate profile not allowed." }, watcher.Messages);
                 Assert.Equal(new[] { Stored(Profile(1, "Invoices")) }, StoredProfiles());
 
-                Set(settings, "txtSettingsName", "Receipts");
+                Set(settings, "cmbSettingsName", "Receipts");
                 Click(settings, "btnSave");
                 Assert.Equal("Save Successfully", watcher.Messages.Last());
                 Assert.Equal(new[] { Stored(Profile(1, "Invoices")), "2|Receipts|0|/docs/receipt.pdf|/docs/signed|1|15|25|120|45|Reviewed|Delhi|False|True" }, StoredProfiles());
@@ -96,9 +96,9 @@ namespace MyDigiSigner.Tests
                 Drive<FrmSettings>(() => Invoke(main, "btnEdit_Click"), settings =>
                 {
                     Assert.Equal(new[] { "Receipts", "/in/Receipts.pdf", "/out/Receipts", "10", "20", "100", "40", "Approved Receipts", "Pune" },
-                        new[] { "txtSettingsName", "txtSource", "txtDestination", "txtLeft", "txtBottom", "txtWidth", "txtHeight", "cmbReason", "txtLocation" }.Select(r => Text(settings, r)));
+                        new[] { "cmbSettingsName", "txtSource", "txtDestination", "txtLeft", "txtBottom", "txtWidth", "txtHeight", "cmbReason", "txtLocation" }.Select(r => Text(settings, r)));
                     Assert.True(IsChecked(settings, "rbtnLastPage"));
-                    Assert.False(Find<ComboBox>(settings, "txtSettingsName").Enabled);
+                    Assert.False(Find<ComboBox>(settings, "cmbSettingsName").Enabled);
                     Set(settings, "txtDestination", "/out/receipts-2");
                     Set(settings, "txtLeft", "55");
                     Click(settings, "btnSave");
@@ -118,14 +118,14 @@ namespace MyDigiSigner.Tests
                 FrmMain main = OpenMain();
                 Drive<FrmSettings>(() => Invoke(main, "settingsToolStripMenuItem_Click"), settings =>
                 {
-                    Find<ComboBox>(settings, "txtSettingsName").SelectedIndex = 0;
+                    Find<ComboBox>(settings, "cmbSettingsName").SelectedIndex = 0;
                     Click(settings, "btnEdit");
                     Assert.Equal("/in/Invoices.pdf", Text(settings, "txtSource"));
 
                     Click(settings, "btnClear");
                     Assert.Equal(new[] { "", "", "", "0", "0", "0", "0", "", "" },
-                        new[] { "txtSettingsName", "txtSource", "txtDestination", "txtLeft", "txtBottom", "txtWidth", "txtHeight", "cmbReason", "txtLocation" }.Select(r => Text(settings, r)));
-                    Assert.True(Find<ComboBox>(settings, "txtSettingsName").Enabled && Find<Button>(settings, "btnEdit").Enabled);
+                        new[] { "cmbSettingsName", "txtSource", "txtDestination", "txtLeft", "txtBottom", "txtWidth", "txtHeight", "cmbReason", "txtLocation" }.Select(r => Text(settings, r)));
+                    Assert.True(Find<ComboBox>(settings, "cmbSettingsName").Enabled && Find<Button>(settings, "btnEdit").Enabled);
 
                     FillProfile(settings, "Receipts", "/docs/receipt.pdf", "/docs/signed");
                     Click(settings, "btnClose");
@@ -145,7 +145,7 @@ namespace MyDigiSigner.Tests
             using (var settings = new FrmSettings())
             {
                 settings.Show();
-                Find<ComboBox>(settings, "txtSettingsName").SelectedIndex = 0;
+                Find<ComboBox>(settings, "cmbSettingsName").SelectedIndex = 0;
                 Click(settings, "btnEdit");
                 Click(settings, "btnClear");
                 FillProfile(settings, "Receipts", "/docs/receipt.pdf", "/docs/signed");

@@ -179,7 +179,7 @@ namespace MyDigiSigner.Tests
         /// <summary>Types a complete new profile into FrmSettings.</summary>
         protected static void FillProfile(Form settings, string name, string source, string destination)
         {
-            Set(settings, "txtSettingsName", name);
+            Set(settings, "cmbSettingsName", name);
             Set(settings, "txtSource", source);
             Set(settings, "txtDestination", destination);
             Set(settings, "txtLeft", "15");

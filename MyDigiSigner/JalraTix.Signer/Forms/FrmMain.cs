@@ -439,13 +439,13 @@ namespace JalraTix.Signer
         {
             try
             {
-                FolderBrowserDialog openFileDialog = new FolderBrowserDialog();
-                openFileDialog.Description = "Select pdf files path for sign.";
-                openFileDialog.ShowNewFolderButton = true;
-                openFileDialog.RootFolder = Environment.SpecialFolder.MyComputer;
-                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+                folderBrowserDialog.Description = "Select pdf files path for sign.";
+                folderBrowserDialog.ShowNewFolderButton = true;
+                folderBrowserDialog.RootFolder = Environment.SpecialFolder.MyComputer;
+                if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
-                    control.Text = openFileDialog.SelectedPath;
+                    control.Text = folderBrowserDialog.SelectedPath;
                 }
             }
             catch (Exception)
@@ -563,12 +563,12 @@ namespace JalraTix.Signer
 
                         sigSettings.ShowSignDate = signSettings.ShowDate;
 
-                        PDFSignature pDFSignature = new PDFSignature(sigSettings);
+                        PDFSignature pdfSignature = new PDFSignature(sigSettings);
 
-                        pDFSignature.DigitalSignatureCertificate = Certificates[cmbCertificates.SelectedIndex];
-                        pDFSignature.SigningReason = !signSettings.ShowReason ? string.Empty : this.cmbReason.Text;
-                        pDFSignature.SigningLocation = !signSettings.ShowLocation ? string.Empty : this.txtLocation.Text;
-                        pDFSignature.Sign(sourceFile, destinationFile);
+                        pdfSignature.DigitalSignatureCertificate = Certificates[cmbCertificates.SelectedIndex];
+                        pdfSignature.SigningReason = !signSettings.ShowReason ? string.Empty : this.cmbReason.Text;
+                        pdfSignature.SigningLocation = !signSettings.ShowLocation ? string.Empty : this.txtLocation.Text;
+                        pdfSignature.Sign(sourceFile, destinationFile);
                         sourceFile = destinationFile;
                     }
                 }
@@ -802,10 +802,10 @@ namespace JalraTix.Signer
             {
                 this.cmbCertificates.Items.Clear();
 
-                X509Certificate2Enumerator certEnum2 = Certificates.GetEnumerator();
-                while (certEnum2.MoveNext())
+                X509Certificate2Enumerator certEnum = Certificates.GetEnumerator();
+                while (certEnum.MoveNext())
                 {
-                    X509Certificate2 cer = certEnum2.Current;
+                    X509Certificate2 cer = certEnum.Current;
                     this.cmbCertificates.Items.Add(cer.GetNameInfo(X509NameType.SimpleName, false));
                 }
 

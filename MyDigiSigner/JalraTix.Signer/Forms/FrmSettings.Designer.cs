@@ -42,7 +42,7 @@ namespace JalraTix.Signer
         private JalraTix.Toolkit.ASLabelControl.ASLabel lblSelectImage;
         private JalraTix.Toolkit.ASTextBoxControl.ASTextBox txtImagePath;
         private JalraTix.Toolkit.ASButtonControl.ASButton btnImagePath;
-        private JalraTix.Toolkit.ASPanelControl.ASPanel asPanel1;
+        private JalraTix.Toolkit.ASPanelControl.ASPanel pnlImageLayout;
         private System.Windows.Forms.RadioButton rbtnImageWithoutText;
         private System.Windows.Forms.RadioButton rbtnBackgroundImage;
         private System.Windows.Forms.RadioButton rbtnImageWithText;
@@ -76,7 +76,7 @@ namespace JalraTix.Signer
         private JalraTix.Toolkit.ASTextBoxControl.ASTextBox txtCertificateName;
         private JalraTix.Toolkit.ASLabelControl.ASLabel lblAuthorizedCertificateNames;
         private JalraTix.Toolkit.ASCheckBoxControl.ASCheckBox chkActive;
-        private JalraTix.Toolkit.ASComboBoxControl.ASComboBox txtSettingsName;
+        private JalraTix.Toolkit.ASComboBoxControl.ASComboBox cmbSettingsName;
         private JalraTix.Toolkit.ASButtonControl.ASButton btnEdit;
         private System.ComponentModel.IContainer components = null;
 
@@ -130,7 +130,7 @@ namespace JalraTix.Signer
             this.btnClear = new JalraTix.Toolkit.ASButtonControl.ASButton();
             this.pnlDetails = new JalraTix.Toolkit.ASPanelControl.ASPanel();
             this.btnEdit = new JalraTix.Toolkit.ASButtonControl.ASButton();
-            this.txtSettingsName = new JalraTix.Toolkit.ASComboBoxControl.ASComboBox();
+            this.cmbSettingsName = new JalraTix.Toolkit.ASComboBoxControl.ASComboBox();
             this.chkActive = new JalraTix.Toolkit.ASCheckBoxControl.ASCheckBox();
             this.txtCertificateName = new JalraTix.Toolkit.ASTextBoxControl.ASTextBox();
             this.lblAuthorizedCertificateNames = new JalraTix.Toolkit.ASLabelControl.ASLabel();
@@ -161,7 +161,7 @@ namespace JalraTix.Signer
             this.chkShowReason = new JalraTix.Toolkit.ASCheckBoxControl.ASCheckBox();
             this.chkCerificateName = new JalraTix.Toolkit.ASCheckBoxControl.ASCheckBox();
             this.grpImage = new JalraTix.Toolkit.ASGroupBoxControl.ASGroupBox();
-            this.asPanel1 = new JalraTix.Toolkit.ASPanelControl.ASPanel();
+            this.pnlImageLayout = new JalraTix.Toolkit.ASPanelControl.ASPanel();
             this.rbtnImageWithoutText = new System.Windows.Forms.RadioButton();
             this.rbtnBackgroundImage = new System.Windows.Forms.RadioButton();
             this.rbtnImageWithText = new System.Windows.Forms.RadioButton();
@@ -207,7 +207,7 @@ namespace JalraTix.Signer
             this.grpLables.SuspendLayout();
             this.grpSignSettings.SuspendLayout();
             this.grpImage.SuspendLayout();
-            this.asPanel1.SuspendLayout();
+            this.pnlImageLayout.SuspendLayout();
             this.grpDocumentSettings.SuspendLayout();
             this.pnlOptions.SuspendLayout();
             this.grpPosition.SuspendLayout();
@@ -287,7 +287,7 @@ namespace JalraTix.Signer
             // 
             this.pnlDetails.BorderColor = System.Drawing.Color.FromArgb(100, 12, 74, 148);
             this.pnlDetails.Controls.Add(this.btnEdit);
-            this.pnlDetails.Controls.Add(this.txtSettingsName);
+            this.pnlDetails.Controls.Add(this.cmbSettingsName);
             this.pnlDetails.Controls.Add(this.chkActive);
             this.pnlDetails.Controls.Add(this.txtCertificateName);
             this.pnlDetails.Controls.Add(this.lblAuthorizedCertificateNames);
@@ -325,18 +325,18 @@ namespace JalraTix.Signer
             this.btnEdit.UseVisualStyleBackColor = false;
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
-            // txtSettingsName
+            // cmbSettingsName
             // 
-            this.txtSettingsName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
-            this.txtSettingsName.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtSettingsName.ForeColor = System.Drawing.Color.FromArgb(12, 74, 148);
-            this.txtSettingsName.FormattingEnabled = true;
-            this.txtSettingsName.ItemHeight = 14;
-            this.txtSettingsName.Location = new System.Drawing.Point(137, 7);
-            this.txtSettingsName.Name = "txtSettingsName";
-            this.txtSettingsName.Size = new System.Drawing.Size(246, 20);
-            this.txtSettingsName.TabIndex = 15;
-            this.txtSettingsName.SelectedIndexChanged += new System.EventHandler(this.txtSettingsName_SelectedIndexChanged);
+            this.cmbSettingsName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cmbSettingsName.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbSettingsName.ForeColor = System.Drawing.Color.FromArgb(12, 74, 148);
+            this.cmbSettingsName.FormattingEnabled = true;
+            this.cmbSettingsName.ItemHeight = 14;
+            this.cmbSettingsName.Location = new System.Drawing.Point(137, 7);
+            this.cmbSettingsName.Name = "cmbSettingsName";
+            this.cmbSettingsName.Size = new System.Drawing.Size(246, 20);
+            this.cmbSettingsName.TabIndex = 15;
+            this.cmbSettingsName.SelectedIndexChanged += new System.EventHandler(this.cmbSettingsName_SelectedIndexChanged);
             // 
             // chkActive
             // 
@@ -757,7 +757,7 @@ namespace JalraTix.Signer
             // grpImage
             // 
             this.grpImage.BorderColor = System.Drawing.Color.FromArgb(100, 12, 74, 148);
-            this.grpImage.Controls.Add(this.asPanel1);
+            this.grpImage.Controls.Add(this.pnlImageLayout);
             this.grpImage.Controls.Add(this.btnImagePath);
             this.grpImage.Controls.Add(this.txtImagePath);
             this.grpImage.Controls.Add(this.lblSelectImage);
@@ -772,16 +772,16 @@ namespace JalraTix.Signer
             this.grpImage.Text = "Image Settings";
             this.grpImage.Visible = false;
             // 
-            // asPanel1
+            // pnlImageLayout
             // 
-            this.asPanel1.BorderColor = System.Drawing.Color.FromArgb(100, 12, 74, 148);
-            this.asPanel1.Controls.Add(this.rbtnImageWithoutText);
-            this.asPanel1.Controls.Add(this.rbtnBackgroundImage);
-            this.asPanel1.Controls.Add(this.rbtnImageWithText);
-            this.asPanel1.Location = new System.Drawing.Point(6, 52);
-            this.asPanel1.Name = "asPanel1";
-            this.asPanel1.Size = new System.Drawing.Size(405, 42);
-            this.asPanel1.TabIndex = 3;
+            this.pnlImageLayout.BorderColor = System.Drawing.Color.FromArgb(100, 12, 74, 148);
+            this.pnlImageLayout.Controls.Add(this.rbtnImageWithoutText);
+            this.pnlImageLayout.Controls.Add(this.rbtnBackgroundImage);
+            this.pnlImageLayout.Controls.Add(this.rbtnImageWithText);
+            this.pnlImageLayout.Location = new System.Drawing.Point(6, 52);
+            this.pnlImageLayout.Name = "pnlImageLayout";
+            this.pnlImageLayout.Size = new System.Drawing.Size(405, 42);
+            this.pnlImageLayout.TabIndex = 3;
             // 
             // rbtnImageWithoutText
             // 
@@ -1390,8 +1390,8 @@ namespace JalraTix.Signer
             this.grpSignSettings.PerformLayout();
             this.grpImage.ResumeLayout(false);
             this.grpImage.PerformLayout();
-            this.asPanel1.ResumeLayout(false);
-            this.asPanel1.PerformLayout();
+            this.pnlImageLayout.ResumeLayout(false);
+            this.pnlImageLayout.PerformLayout();
             this.grpDocumentSettings.ResumeLayout(false);
             this.grpDocumentSettings.PerformLayout();
             this.pnlOptions.ResumeLayout(false);

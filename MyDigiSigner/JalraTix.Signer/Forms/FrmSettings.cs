@@ -22,7 +22,7 @@ namespace JalraTix.Signer
         {
             _signSetting = signSetting;
             InitializeComponent();
-            txtSettingsName.Enabled = false;
+            cmbSettingsName.Enabled = false;
             btnEdit.Enabled = false;
             ControlSettings();
             FillDocumentSettings();
@@ -114,10 +114,10 @@ namespace JalraTix.Signer
         {
             try
             {
-                if (string.IsNullOrEmpty(txtSettingsName.Text))
+                if (string.IsNullOrEmpty(cmbSettingsName.Text))
                 {
                     ShowMessage("Document profile name is required. Please enter first.", MessageBoxIcon.Error, "My Digi Signer");
-                    txtSettingsName.Focus();
+                    cmbSettingsName.Focus();
                     return;
                 }
                 if (string.IsNullOrEmpty(txtSource.Text))
@@ -231,7 +231,7 @@ namespace JalraTix.Signer
             try
             {
                 settings.SignSettingsId = _signSetting.SignSettingsId;
-                settings.SettingName = txtSettingsName.Text;
+                settings.SettingName = cmbSettingsName.Text;
                 if (rbtnPdfDocumtent.Checked)
                 {
                     settings.PDFDocumentSelection = 0;
@@ -312,7 +312,7 @@ namespace JalraTix.Signer
         {
             try
             {
-                txtSettingsName.Text = _signSetting.SettingName;
+                cmbSettingsName.Text = _signSetting.SettingName;
 
                 switch (_signSetting.PDFDocumentSelection)
                 {
@@ -446,14 +446,14 @@ namespace JalraTix.Signer
                 List<SignSettings> signSettings = new List<SignSettings>();
 
                 signSettings = signSettings.Read();
-                txtSettingsName.Text = string.Empty;
-                txtSettingsName.Items.Clear();
+                cmbSettingsName.Text = string.Empty;
+                cmbSettingsName.Items.Clear();
 
                 foreach (var settings in signSettings)
                 {
                     Toolkit.ASComboBoxControl.ComboBoxItem item = new Toolkit.ASComboBoxControl.ComboBoxItem(settings.SettingName, settings.SignSettingsId, settings);
 
-                    txtSettingsName.Items.Add(item);
+                    cmbSettingsName.Items.Add(item);
                 }
 
             }
@@ -494,7 +494,7 @@ namespace JalraTix.Signer
                 txtBottom.Text = "0";
                 txtWidth.Text = "0";
                 txtHeight.Text = "0";
-                txtSettingsName.Enabled = true;
+                cmbSettingsName.Enabled = true;
                 btnEdit.Enabled = true;
             }
             catch (Exception)
@@ -558,7 +558,7 @@ namespace JalraTix.Signer
             }
         }
 
-        private void txtSettingsName_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbSettingsName_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {                
@@ -575,13 +575,13 @@ namespace JalraTix.Signer
             try
             {
 
-                if (Int32.TryParse((txtSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Value?.ToString(), out _))
+                if (Int32.TryParse((cmbSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Value?.ToString(), out _))
                 {
-                    SignSettings setting = (txtSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Row as SignSettings;
+                    SignSettings setting = (cmbSettingsName.SelectedItem as Toolkit.ASComboBoxControl.ComboBoxItem)?.Row as SignSettings;
                     Clear();
                     _signSetting = setting;
                     SetSettings();
-                    txtSettingsName.Enabled = false;
+                    cmbSettingsName.Enabled = false;
                     btnEdit.Enabled = false;
                 }
 
