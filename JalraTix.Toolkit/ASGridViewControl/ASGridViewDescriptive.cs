@@ -14,9 +14,9 @@ namespace JalraTix.Toolkit.ASGridViewControl
     [ToolboxBitmap(typeof(DataGridView))]
     public class ASGridViewDescriptive : SplitContainer
 	{
-        private ASPanel oASPanel1;
-        private ASPanel oASPanel2;
-        private ASLabel oASLabel;
+        private ASPanel oASTitlePanel;
+        private ASPanel oASDescriptionPanel;
+        private ASLabel oASTitleLabel;
         private ASGridView _aSGridView;
 
         public ASGridViewDescriptive()
@@ -26,23 +26,23 @@ namespace JalraTix.Toolkit.ASGridViewControl
             BorderStyle = BorderStyle.FixedSingle;
             Font = new Font("Segoe UI",7.75f,FontStyle.Bold, GraphicsUnit.Point, 0);
             
-            oASLabel = new ASLabel();
-            oASLabel.Text = "JalraTix Grid Title";
-            oASLabel.Padding = new Padding(2);
-            oASLabel.ForeColor = Color.White;
+            oASTitleLabel = new ASLabel();
+            oASTitleLabel.Text = "JalraTix Grid Title";
+            oASTitleLabel.Padding = new Padding(2);
+            oASTitleLabel.ForeColor = Color.White;
 
             //Panel1
-            oASPanel1 = new ASPanel();
-            oASPanel1.Dock = DockStyle.Top;
-            oASPanel1.Size = new Size(412, 21);
-            oASPanel1.Controls.Add(oASLabel);
-            oASLabel.Dock = DockStyle.Fill;
-            oASPanel1.BackColor = Color.FromArgb(36,111,166);
-            Panel1.Controls.Add(oASPanel1);
+            oASTitlePanel = new ASPanel();
+            oASTitlePanel.Dock = DockStyle.Top;
+            oASTitlePanel.Size = new Size(412, 21);
+            oASTitlePanel.Controls.Add(oASTitleLabel);
+            oASTitleLabel.Dock = DockStyle.Fill;
+            oASTitlePanel.BackColor = Color.FromArgb(36,111,166);
+            Panel1.Controls.Add(oASTitlePanel);
             //Panel2
-            oASPanel2 = new ASPanel();
-            Panel2.Controls.Add(oASPanel2);
-            oASPanel2.Dock = DockStyle.Fill;
+            oASDescriptionPanel = new ASPanel();
+            Panel2.Controls.Add(oASDescriptionPanel);
+            oASDescriptionPanel.Dock = DockStyle.Fill;
             Panel2Collapsed = false;
             //ASGridView
             _aSGridView = new ASGridView();
@@ -100,11 +100,11 @@ namespace JalraTix.Toolkit.ASGridViewControl
         {
             get
             {
-                return oASLabel.Text;
+                return oASTitleLabel.Text;
             }
             set
             {
-                oASLabel.Text = value;
+                oASTitleLabel.Text = value;
             }
         }
         #endregion
