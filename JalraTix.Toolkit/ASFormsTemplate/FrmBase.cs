@@ -95,6 +95,9 @@ namespace JalraTix.Toolkit.ASFormsTemplate
                     case MessageBoxIcon.Question:
                         ResultDialog = MessageBox.Show(msg, caption, MessageBoxButtons.YesNo, oMessageBoxIcon);
                         break;
+                    default:
+                        ResultDialog = MessageBox.Show(msg, caption, MessageBoxButtons.OK, oMessageBoxIcon);
+                        break;
                 }
                 return ResultDialog;
             }

@@ -142,10 +142,10 @@ namespace JalraTix.Toolkit.ASFormsTemplate
                 _started = true;
                 DoTaskAndShowProcess(e);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 e.Cancel = true;
-                MessageBox.Show("DoTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Invoke(new MethodInvoker(delegate
                 {
                     Close();
@@ -166,9 +166,9 @@ namespace JalraTix.Toolkit.ASFormsTemplate
                     _started = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                MessageBox.Show("CompletedTaskAndShowProcess method is not implemented.", "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "JalraTix Software", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Close();
             }
         }

@@ -932,8 +932,9 @@ namespace JalraTix.Toolkit.ASGridViewControl
                             return false;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ShowError("Exception : " + ex.Message.ToString());
                 return false;
             }
 

@@ -417,7 +417,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                                 dc.DataType = typeof(System.Double);
                                 if (Convert.ToString(dr["DefaultValue"]) != string.Empty)
                                 {
-                                    dc.DefaultValue = Convert.ToInt32(dr["DefaultValue"]);
+                                    dc.DefaultValue = Convert.ToDouble(dr["DefaultValue"]);
                                 }
 
                                 break;
@@ -427,7 +427,7 @@ namespace JalraTix.Toolkit.ASGridViewControl
                                 dc.DataType = typeof(System.Decimal);
                                 if (Convert.ToString(dr["DefaultValue"]) != string.Empty)
                                 {
-                                    dc.DefaultValue = Convert.ToInt32(dr["DefaultValue"]);
+                                    dc.DefaultValue = Convert.ToDecimal(dr["DefaultValue"]);
                                 }
 
                                 break;
@@ -897,8 +897,9 @@ namespace JalraTix.Toolkit.ASGridViewControl
 
                 return base.ProcessDialogKey(keyData);
             }
-            catch
+            catch (Exception ex)
             {
+                ShowError("Exception : " + ex.Message.ToString());
                 return false;
             }
         }

@@ -49,10 +49,16 @@ namespace JalraTix.Toolkit.ASGroupBoxControl
             textRect.X = (textRect.X + 6);
             textRect.Width = textSize.Width;
             textRect.Height = textSize.Height;
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), textRect);
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+            {
+                e.Graphics.FillRectangle(backBrush, textRect);
+            }
 
             //Paint the Text
-            e.Graphics.DrawString(this.Text, this.Font, new System.Drawing.SolidBrush(this.ForeColor), textRect);
+            using (SolidBrush foreBrush = new SolidBrush(this.ForeColor))
+            {
+                e.Graphics.DrawString(this.Text, this.Font, foreBrush, textRect);
+            }
         }        
         #endregion
     }

@@ -71,6 +71,7 @@ namespace JalraTix.Toolkit.ASPanelControl
                 Rectangle rc = ClientRectangle;
                 ControlPaint.DrawBorder(e.Graphics, rc, _borderColor, ButtonBorderStyle.Solid);
             }
+            base.OnPaint(e);
         }
         #endregion
     }

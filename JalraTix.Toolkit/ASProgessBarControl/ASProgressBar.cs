@@ -139,7 +139,10 @@ namespace JalraTix.Toolkit.ASProgessBarControl
                     Text = string.Format("{0:F2}", percent) + " %";
                 }
                 rect.Width = (Convert.ToInt32(Math.Ceiling(rect.Width * prog)));
-                g.FillRectangle(new SolidBrush(_progressColor), rect);
+                using (SolidBrush progressBrush = new SolidBrush(_progressColor))
+                {
+                    g.FillRectangle(progressBrush, rect);
+                }
                 
 
                 ControlPaint.DrawBorder(e.Graphics, rc, _progressBorderColor, ButtonBorderStyle.Solid);

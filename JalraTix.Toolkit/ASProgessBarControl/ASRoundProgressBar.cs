@@ -12,7 +12,7 @@ namespace JalraTix.Toolkit.ASProgessBarControl
         ASLabel percentage;
         int _value;
         int _maximumValue;
-        bool _showPercentage;
+        bool _showPercentage = true;
         public ASRoundProgressBar()
         {
             try

@@ -119,6 +119,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
                                 TopLevelControl.SelectNextControl(this, true, true, true, true);
                             }
                         }
+                        sfrm.Dispose();
                     }
                     else
                     {
@@ -155,7 +156,7 @@ namespace JalraTix.Toolkit.ASTextBoxControl
                             e.Handled = true;
                         }
 
-                        if (SelectionStart < Text.Length && Text[SelectionStart] == '.')
+                        if (e.KeyCode == Keys.Delete && SelectionStart < Text.Length && Text[SelectionStart] == '.')
                         {
                             e.Handled = true;
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -41,6 +42,53 @@ namespace JalraTix.Toolkit.Tests
                 Assert.NotEqual(uiThread, processThread);
                 Assert.Equal(42, completedResult);
                 Assert.False(form.Loading.Visible);
+            }
+        }
+
+        [Fact]
+        public void LoadingShowsTheErrorOfAFailedProcessOrCompletionAndCloses()
+        {
+            using (var watcher = new MessageBoxWatcher())
+            using (var failedProcess = new FrmBase())
+            using (var failedCompletion = new FrmBase())
+            {
+                bool completed = false;
+                failedProcess.ProcessThread += e => { throw new IOException("Source folder is gone."); };
+                failedProcess.CompleteThread += e => completed = true;
+                failedCompletion.CompleteThread += e => { throw new InvalidOperationException("Log is read-only."); };
+
+                failedProcess.Loading.ShowDialog();
+                failedCompletion.Loading.ShowDialog();
+
+                Assert.Equal(new[] { "Source folder is gone.", "Log is read-only." }, watcher.Messages);
+                Assert.False(completed);
+                Assert.False(failedProcess.Loading.Visible);
+                Assert.False(failedCompletion.Loading.Visible);
+            }
+        }
+
+        [Fact]
+        public void MessageWithAWarningIconIsShownWithOk()
+        {
+            using (var watcher = new MessageBoxWatcher())
+            using (var form = new FrmBase())
+            {
+                Assert.Equal(DialogResult.OK, form.ShowMessage("Check the destination.", MessageBoxIcon.Warning));
+                Assert.Equal(new[] { "Check the destination." }, watcher.Messages);
+            }
+        }
+
+        [Fact]
+        public void RoundProgressBarSaysThatItShowsItsPercentage()
+        {
+            using (var form = new Form())
+            {
+                var bar = new ASRoundProgressBar();
+                form.Controls.Add(bar);
+                form.Show();
+
+                Assert.True(bar.Controls["ASPercentage"].Visible);
+                Assert.True(bar.ShowPercentage);
             }
         }
 
@@ -99,7 +147,7 @@ namespace JalraTix.Toolkit.Tests
         }
 
         [Fact]
-        public void RepaintOfAPartDrawsTheBorderAtTheControlsEdge()
+        public void RepaintOfAPartDrawsTheBorderAtTheControlsEdgeAndRunsPaintHandlers()
         {
             MethodInfo onPaint = typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic);
             Color strip = Color.FromArgb(249, 157, 162);
@@ -111,6 +159,8 @@ namespace JalraTix.Toolkit.Tests
                 Tuple.Create(new ASGridView().Controls["pnlErrorStrip"].Controls["tbPnlErrorStrip"], strip),
                 Tuple.Create(new ASReportGridView().Controls["pnlErrorStrip"].Controls["tbPnlErrorStrip"], strip),
             };
+            int panelPaints = 0;
+            bordered[0].Item1.Paint += (sender, e) => panelPaints++;
             foreach (var control in bordered)
             {
                 using (var shot = new Bitmap(100, 60))
@@ -126,6 +176,7 @@ namespace JalraTix.Toolkit.Tests
                     Assert.True(control.Item2.ToArgb() != shot.GetPixel(40, 15).ToArgb(), name + " draws a border around the repainted part");
                 }
             }
+            Assert.Equal(1, panelPaints);
         }
 
         [Fact]

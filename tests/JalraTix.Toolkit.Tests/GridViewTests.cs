@@ -221,6 +221,77 @@ namespace JalraTix.Toolkit.Tests
         }
 
         [Fact]
+        public void EnterShowsTheErrorOfAFailedEndEditInTheErrorStrip()
+        {
+            var columns = new DataTable();
+            foreach (string name in "ColumnName,Caption,DataType,Precision,Scale,DefaultValue,Visible,Frozen,Width,CellFormat".Split(','))
+            {
+                columns.Columns.Add(name);
+            }
+            columns.Rows.Add("Done", "Done", "BIT", 1, 0, "", true, false, 40, "");
+            var grid = new ASGridView { AllowUserToAddRows = false };
+            grid.CreateColumns(new List<ASGridColumn> { Column("Done", "CheckBox", "BIT", 40) });
+            var report = new ASReportGridView { AllowUserToAddRows = false };
+            report.CreateColumns(columns);
+            MethodInfo processDialogKey = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            foreach (DataGridView each in new DataGridView[] { grid, report })
+            {
+                using (var form = new Form())
+                {
+                    form.Controls.Add(each);
+                    ((DataTable)each.DataSource).Rows.Add(false);
+                    ((DataTable)each.DataSource).Rows.Add(true);
+                    form.Show();
+                    each.CellEndEdit += (sender, e) => { throw new InvalidOperationException("Net amount failed."); };
+                    each.CurrentCell = each["Done", 0];
+                    Assert.True(each.BeginEdit(true));
+
+                    processDialogKey.Invoke(each, new object[] { Keys.Return });
+
+                    Assert.True("Exception : Net amount failed." == ErrorStrip(each), each.GetType().Name + " shows " + ErrorStrip(each));
+                }
+            }
+        }
+
+        private sealed class OwnButtonCell : ASDataGridViewButtonCell { }
+
+        private sealed class OwnProgressCell : ASDataGridViewProgressCell { }
+
+        [Fact]
+        public void ColumnsTakeTheirOwnCellOrOneDerivedFromItAsTemplateAndRefuseOthers()
+        {
+            var button = new ASDataGridViewButtonColumn { CellTemplate = new OwnButtonCell() };
+            var progress = new ASDataGridViewProgressColumn { CellTemplate = new OwnProgressCell() };
+            Assert.IsType<OwnButtonCell>(button.CellTemplate);
+            Assert.IsType<OwnProgressCell>(progress.CellTemplate);
+
+            Assert.Throws<InvalidCastException>(() => button.CellTemplate = new DataGridViewButtonCell());
+            Assert.Throws<InvalidCastException>(() => progress.CellTemplate = new DataGridViewImageCell());
+            Assert.Throws<InvalidCastException>(() => new ASDataGridViewTextBoxColumn().CellTemplate = new DataGridViewTextBoxCell());
+            Assert.Throws<InvalidCastException>(() => new ASDataGridViewDateTimePickerColumn().CellTemplate = new DataGridViewTextBoxCell());
+        }
+
+        [Fact]
+        public void EditorsTakeTheCellsColourAndRaiseTextChangedWhenTheGridSetsTheirValue()
+        {
+            using (var grid = new DataGridView())
+            using (var button = new ASDataGridViewButtonControl { EditingControlDataGridView = grid })
+            using (var text = new ASDataGridViewTextBoxControl { EditingControlDataGridView = grid })
+            {
+                button.ApplyCellStyleToEditingControl(new DataGridViewCellStyle { BackColor = Color.LightYellow, Font = grid.Font });
+                Assert.Equal(Color.LightYellow, button.BackColor);
+
+                var changed = new List<string>();
+                button.TextChanged += (sender, e) => changed.Add(button.Text);
+                text.TextChanged += (sender, e) => changed.Add(text.Text);
+                button.EditingControlFormattedValue = "Open";
+                text.EditingControlFormattedValue = "Pune";
+                Assert.Equal(new[] { "Open", "Pune" }, changed);
+            }
+        }
+
+        [Fact]
         public void ComboColumnDefaultIsTheValueOfTheFirstItem()
         {
             var grid = new ASGridView();
@@ -241,22 +312,25 @@ namespace JalraTix.Toolkit.Tests
             using (var form = new Form())
             {
                 var grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
-                var column = new ASDataGridViewProgressColumn { Name = "Done", Width = 120 };
-                ((ASDataGridViewProgressCell)column.CellTemplate).MaximumValue = 80000;
+                var column = new ASDataGridViewProgressColumn { Name = "Done", Width = 120, ProgressBarColor = Color.Lime };
+                ((ASDataGridViewProgressCell)column.CellTemplate).MaximumValue = 40000000;
                 grid.Columns.Add(column);
                 form.Controls.Add(grid);
-                grid.Rows.Add(40000);
+                grid.Rows.Add((object)30000000);
                 form.Show();
 
                 var cell = (ASDataGridViewProgressCell)grid["Done", 0];
-                Assert.Equal(80000m, cell.MaximumValue);
+                Assert.Equal(40000000m, cell.MaximumValue);
 
                 using (var shot = new Bitmap(grid.Width, grid.Height))
                 using (Graphics graphics = Graphics.FromImage(shot))
                 {
                     Rectangle bounds = grid.GetCellDisplayRectangle(0, 0, false);
                     typeof(DataGridViewCell).GetMethod("Paint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cell, new object[] {
-                        graphics, bounds, bounds, 0, DataGridViewElementStates.Visible, 40000, null, string.Empty, grid.DefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All });
+                        graphics, bounds, bounds, 0, DataGridViewElementStates.Visible, 30000000, null, string.Empty, grid.DefaultCellStyle, new DataGridViewAdvancedBorderStyle(), DataGridViewPaintParts.All });
+
+                    // 30 of 40 million: the bar is drawn from the cell's left
+                    Assert.Equal(Color.Lime.ToArgb(), shot.GetPixel(bounds.X + 10, bounds.Y + bounds.Height / 2 + 4).ToArgb());
                 }
             }
         }

@@ -31,6 +31,8 @@ namespace JalraTix.Toolkit.Tests
             columns.Rows.Add("Quantity", "Quantity", "INT", 10, 0, "", true, false, 60, "", "SUM");
             columns.Rows.Add("Amount", "Amount", "DECIMAL", 18, 2, "", true, false, 80, "N2", "SUM");
             columns.Rows.Add("Rate", "Rate", "DECIMAL", 18, 2, "", true, false, 80, "N2", "");
+            columns.Rows.Add("Discount", "Discount", "DECIMAL", 18, 2, "0.25", true, false, 60, "", "");
+            columns.Rows.Add("Weight", "Weight", "NUMERIC", 18, 2, "1.5", true, false, 60, "", "");
 
             using (var form = new Form())
             {
@@ -47,6 +49,8 @@ namespace JalraTix.Toolkit.Tests
                 DataGridViewRow summary = grid.Rows[2];
                 Assert.Equal(new object[] { DBNull.Value, 5, 3.75m, DBNull.Value },
                     new[] { summary.Cells["Item"].Value, summary.Cells["Quantity"].Value, summary.Cells["Amount"].Value, summary.Cells["Rate"].Value });
+                // fractional defaults of decimal and numeric columns are kept whole
+                Assert.Equal(new object[] { 0.25m, 1.5d }, new[] { grid.Table.Rows[0]["Discount"], grid.Table.Rows[0]["Weight"] });
 
                 // the GridColumnsRow that text columns now get must still let their cells be edited
                 grid.CurrentCell = grid["Item", 0];

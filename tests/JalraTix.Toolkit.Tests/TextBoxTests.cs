@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using JalraTix.Toolkit.ASFormsTemplate;
 using JalraTix.Toolkit.ASTextBoxControl;
 using Xunit;
 
@@ -39,6 +41,36 @@ namespace JalraTix.Toolkit.Tests
                 box.Select(1, 0);
                 Type(box, '-');
                 Assert.Equal("-5.00", box.Text);
+            }
+        }
+
+        [Fact]
+        public void EnterInASearchBoxOpensTheSearchWindowAndDisposesItAfterwards()
+        {
+            using (var form = new Form())
+            using (var closer = new Timer { Interval = 50 })
+            {
+                var box = new ASTextBox { Search = new ASSearch { SearchType = (ASSearch.ASSearchType)1, AllowSearch = true } };
+                form.Controls.Add(box);
+                form.Show();
+                box.Focus();
+                FrmSearch search = null;
+                closer.Tick += (sender, e) =>
+                {
+                    search = Application.OpenForms.OfType<FrmSearch>().FirstOrDefault();
+                    if (search != null)
+                    {
+                        closer.Stop();
+                        search.Close();
+                    }
+                };
+                closer.Start();
+
+                Message enter = Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                box.PreProcessMessage(ref enter);
+
+                Assert.NotNull(search);
+                Assert.True(search.IsDisposed);
             }
         }
 

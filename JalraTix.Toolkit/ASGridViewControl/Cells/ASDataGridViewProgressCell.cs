@@ -112,7 +112,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
 
                 // Obtain the drawn percent
                 int nCurrent = Convert.ToInt32(value);
-                decimal dPercent = (100 * nCurrent) / this.maximumValue;
+                decimal dPercent = (100m * nCurrent) / this.maximumValue;
                 decimal dWidthPercent = dPercent / 100;
                 // Obtains the column width betwween the values.
                 Rectangle rectGrid = cellBounds;
@@ -125,10 +125,13 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
                 // Paints all other normal cells with without a Percent.
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText,
                 cellStyle, advancedBorderStyle, paintParts);                
-                graphics.FillRectangle(new System.Drawing.SolidBrush(this.progressBarColor), rectGrid);
+                using (SolidBrush progressBrush = new SolidBrush(this.progressBarColor))
+                {
+                    graphics.FillRectangle(progressBrush, rectGrid);
+                }
                 // outer border
                 Rectangle outerBorderRectangle = new Rectangle(cellBounds.X + 2, cellBounds.Y + 1, cellBounds.Width - 6, cellBounds.Height - 4);
-                graphics.DrawRectangle(new Pen(new System.Drawing.SolidBrush(System.Drawing.Color.White), 1), outerBorderRectangle);
+                graphics.DrawRectangle(Pens.White, outerBorderRectangle);
                 string progressMessage = string.Format("{0:F2}", dPercent) + " %";
                 float fProgressMessageX = cellBounds.X;
                 float fProgressMessageY = cellBounds.Y;
@@ -137,7 +140,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Cells
                 // Paint the Percent on the center of the cell.
                 fProgressMessageX = rectGrid.X + cellBounds.Width / 2 - fProgressMessageWidth / 2;
                 fProgressMessageY = rectGrid.Y + rectGrid.Height / 2 - fProgressMessageHeight / 2;
-                graphics.DrawString(progressMessage, cellStyle.Font, new System.Drawing.SolidBrush(System.Drawing.Color.Black), fProgressMessageX, fProgressMessageY);
+                graphics.DrawString(progressMessage, cellStyle.Font, Brushes.Black, fProgressMessageX, fProgressMessageY);
             }
             catch (Exception)
             {

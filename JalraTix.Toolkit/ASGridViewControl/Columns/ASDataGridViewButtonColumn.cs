@@ -43,7 +43,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Columns
             {
                 // Ensure that the cell used for the template is a ASDataGridViewButtonCell.
                 if ((value != null) &&
-                    !value.GetType().IsAssignableFrom(typeof(ASDataGridViewButtonCell)))
+                    !typeof(ASDataGridViewButtonCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a ASDataGridViewButtonCell");
                 }

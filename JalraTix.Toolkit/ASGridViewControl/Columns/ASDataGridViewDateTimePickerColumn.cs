@@ -44,7 +44,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Columns
             {
                 // Ensure that the cell used for the template is a ASDataGridViewDateTimePickerCell.
                 if ((value != null) &&
-                    !value.GetType().IsAssignableFrom(typeof(ASDataGridViewDateTimePickerCell)))
+                    !typeof(ASDataGridViewDateTimePickerCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a ASDataGridViewDateTimePickerCell");
                 }

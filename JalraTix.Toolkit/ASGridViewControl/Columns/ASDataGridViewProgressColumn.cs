@@ -29,7 +29,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Columns
             {
                 // Ensure that the cell used for the template is a ASDataGridViewProgressCell.
                 if ((value != null) &&
-                    !value.GetType().IsAssignableFrom(typeof(ASDataGridViewProgressCell)))
+                    !typeof(ASDataGridViewProgressCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a ASDataGridViewProgressCell");
                 }

@@ -69,7 +69,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Columns
             set
             {
                 // Ensure that the cell used for the template is a ASDataGridViewTextBoxCell.
-                if ((value != null) && !value.GetType().IsAssignableFrom(typeof(ASDataGridViewTextBoxCell)))
+                if ((value != null) && !typeof(ASDataGridViewTextBoxCell).IsAssignableFrom(value.GetType()))
                 {
                     throw new InvalidCastException("Must be a ASDataGridViewTextBoxCell");
                 }

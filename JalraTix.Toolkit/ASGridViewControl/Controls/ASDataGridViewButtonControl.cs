@@ -98,7 +98,7 @@ namespace JalraTix.Toolkit.ASGridViewControl.Controls
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
-            BackColor = Color.Red;
+            BackColor = dataGridViewCellStyle.BackColor;
         }
 
         /// <summary>
@@ -145,8 +145,8 @@ namespace JalraTix.Toolkit.ASGridViewControl.Controls
             {
                 valueChanged = true;
                 EditingControlDataGridView.NotifyCurrentCellDirty(true);
-                base.OnTextChanged(e);
             }
+            base.OnTextChanged(e);
         }
     }//End ASDataGridViewButtonControl
 }//End JalraTix.Toolkit.ASGridViewControl.Controls

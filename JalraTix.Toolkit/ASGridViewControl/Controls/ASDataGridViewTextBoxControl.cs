@@ -144,8 +144,8 @@ namespace JalraTix.Toolkit.ASGridViewControl.Controls
             {
                 valueChanged = true;
                 EditingControlDataGridView.NotifyCurrentCellDirty(true);
-                base.OnTextChanged(e);
             }
+            base.OnTextChanged(e);
         }
     }//End ASDataGridViewTextBoxControl
 }//End JalraTix.Toolkit.ASGridViewControl.Controls
