@@ -60,7 +60,11 @@ namespace MyDigiSigner.Tests
             }
             if (answer == DialogResult.No)
             {
+                // the file left as it was is neither counted, shown nor logged as signed
                 Assert.Equal("signed before", File.ReadAllText(old));
+                Assert.Equal("Signed Document : 1/2\nFailed Document : 0/2", run.Messages.Last());
+                Assert.NotEqual(Green, run.Rows.Single(r => r.Item2 == old).Item3);
+                Assert.DoesNotContain(TodaysLog(), r => r.DestinationPath == old);
             }
             else
             {

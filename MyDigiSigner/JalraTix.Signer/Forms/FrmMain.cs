@@ -381,8 +381,9 @@ namespace JalraTix.Signer
                 this.agvFileList.ASGridView.UserRowHight = 40;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.ShowMessage(ex.Message.ToString(), MessageBoxIcon.Error, "My Digi Signer");
             }
         }
 
@@ -722,6 +723,12 @@ namespace JalraTix.Signer
                                 {
                                     this.AddSignToDocument(sourceFile, destinationFile);
                                 }
+                                else
+                                {
+                                    passedDocuments -= 1;
+                                    row.Cells["ProcessStatus"].Value = Resources.page_icon;
+                                    continue;
+                                }
                             }
                             else
                             {
@@ -833,7 +840,7 @@ namespace JalraTix.Signer
                 if (cert.HasPrivateKey)
                 {
                     var key = cert.PrivateKey as RSACryptoServiceProvider;
-                    csp = key.CspKeyContainerInfo.ProviderName;
+                    csp = key?.CspKeyContainerInfo.ProviderName;
 
                     if (!string.IsNullOrEmpty(csp)) { csp = "Service Provider: " + csp; }
                 }
